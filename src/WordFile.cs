@@ -1,0 +1,284 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using System.Reflection;
+using Microsoft.Office.Interop.Word;
+
+namespace Nikkud
+{
+    /// <summary>
+    /// Wraps one Word document opened in its own Word instance; every read and edit goes through
+    /// the active window's selection.
+    /// </summary>
+    class WordFile
+    {
+        #region private fields
+        private ApplicationClass WordApp;
+        private Document docs;
+        private string fullName;
+        private string name;
+        #endregion
+        #region properties
+        /// <summary>
+        /// Word's story length counts the final paragraph mark, so one is taken off to give the
+        /// count of editable characters.
+        /// </summary>
+        private int mTextLength
+        {
+            get { return docs.ActiveWindow.Selection.StoryLength - 1; }
+        }
+
+        public int TextLength
+        {
+            get { return mTextLength; }
+        }
+        public int SelectionStart
+        {
+            get { return docs.ActiveWindow.Selection.Start; }
+        }
+        public string FullName
+        {
+            get { return fullName; }
+            private set { fullName = value; }
+        }
+        public string Name
+        {
+            get { return name; }
+            private set { name = value; }
+        }
+        /// <summary>
+        /// Always true; nothing here checks window order.
+        /// </summary>
+        public bool IsOnTop
+        {
+            get { return true; }
+        }
+        #endregion
+        public WordFile(string FileName)
+        {
+            FullName = FileName;
+            Open();
+        }
+        /// <summary>
+        /// The document is opened, Word is shown maximized to learn the screen size, then restored
+        /// and narrowed by 80 units and moved 80 units right, leaving a strip on the left for the
+        /// tool's panel.
+        /// </summary>
+        private void Open()
+        {
+            WordApp = new ApplicationClass();
+
+            // This object is replaced by the result of Documents.Open below; if the open throws,
+            // the catch block reads this one.
+            docs = new DocumentClass();
+            Object fileNameObj = FullName;
+            Object nullobject = System.Reflection.Missing.Value;
+            Object falseobj = false;
+            Object readonlyobj = System.Reflection.Missing.Value;
+            Object trueobj = true;
+            try
+            {
+                // Positional arguments follow Word's Documents.Open order; the third is ReadOnly
+                // false and the twelfth is Visible true, the rest are left missing.
+                this.docs = this.WordApp.Documents.Open(ref fileNameObj, ref nullobject, ref falseobj, ref nullobject,
+                    ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject,
+                    ref readonlyobj, ref trueobj, ref nullobject, ref nullobject, ref nullobject, ref nullobject);
+                WordApp.Visible = true;
+                WordApp.ActiveWindow.WindowState = WdWindowState.wdWindowStateMaximize;
+                int wtaw = WordApp.ActiveWindow.Width;
+                int wtah = WordApp.ActiveWindow.Height;
+                int wtal = WordApp.ActiveWindow.Left;
+                WordApp.ActiveWindow.WindowState = WdWindowState.wdWindowStateNormal;
+                WordApp.ActiveWindow.Width = wtaw - 80;
+                WordApp.ActiveWindow.Height = wtah;
+                WordApp.ActiveWindow.Left = 80;
+            }
+            catch (Exception e)
+            {
+                string message = e.Message;
+                if (docs.ActiveWindow.Active)
+                    Close();
+                // The exception is rethrown unchanged, so callers still see a failed open.
+                throw;
+            }
+        }
+        private void BringNikkudToFront(object sender, EventArgs e)
+        {
+        }
+        public void Save()
+        {
+
+            try
+            {
+                docs.Save();
+            }
+            catch (COMException)
+            {
+            }
+        }
+        /// <summary>
+        /// Closes the active window without saving; COM errors are swallowed, so closing an already
+        /// closed window is silent.
+        /// </summary>
+        public void Close()
+        {
+            Object missingValue = System.Reflection.Missing.Value;
+            Object doNotSave = WdSaveOptions.wdDoNotSaveChanges;
+            try
+            {
+                WordApp.ActiveWindow.Close(ref doNotSave, ref missingValue);
+            }
+            catch (COMException)
+            {
+            }
+        }
+        public void SetSelectionStart(int Position)
+        {
+            docs.ActiveWindow.Selection.Start = Position;
+        }
+        /// <summary>
+        /// Replaces the current selection with the vowelled word, then collapses the selection to
+        /// its end so the next read starts after it.
+        /// </summary>
+        public void DotCurrentWord(string pDottedWord)
+        {
+            docs.ActiveWindow.Selection.Text = pDottedWord;
+            docs.ActiveWindow.Selection.Start = docs.ActiveWindow.Selection.End;
+        }
+        public void Focus()
+        {
+            try
+            {
+                docs.ActiveWindow.SetFocus();
+            }
+            catch (COMException)
+            {
+            }
+        }
+        public void DeselectAll()
+        {
+            docs.ActiveWindow.Selection.End = docs.ActiveWindow.Selection.Start;
+        }
+        /// <summary>
+        /// The order matters: highlight the word, copy it, step past the selection, type "/" and
+        /// paste, then step back by words and delete one character to the left. The uncertain word
+        /// ends up written twice, side by side, both highlighted.
+        /// </summary>
+        public void MultiplyWithHighlight()
+        {
+            Object wdChar = WdUnits.wdCharacter;
+            Object wdWord = WdUnits.wdWord;
+            Object wdChars1 = 1;
+            Object wdChars2 = 2;
+            Object wdChars3 = 3;
+            Object missing = System.Reflection.Missing.Value;
+            Highlight();
+            docs.ActiveWindow.Selection.Copy();
+            docs.ActiveWindow.Selection.MoveRight(ref wdChar, ref wdChars1, ref missing);
+            docs.ActiveWindow.Selection.TypeText("/");
+            docs.ActiveWindow.Selection.PasteAndFormat(WdRecoveryType.wdFormatOriginalFormatting);
+            docs.ActiveWindow.Selection.MoveLeft(ref wdWord, ref wdChars1, ref missing);
+            docs.ActiveWindow.Selection.TypeBackspace();
+            docs.ActiveWindow.Selection.MoveLeft(ref wdWord, ref wdChars2, ref missing);
+        }
+        public void Highlight()
+        {
+            docs.ActiveWindow.Selection.Range.HighlightColorIndex = WdColorIndex.wdYellow;
+        }
+        /// <summary>
+        /// Word character collections are one-based, so position 0 maps to Characters[1].
+        /// </summary>
+        public char CharInPos(int pPos)
+        {
+            return docs.ActiveWindow.Document.Characters[1 + pPos].Text[0];
+        }
+        public void Select(int pStart, int pEnd)
+        {
+
+            Object wd = true;
+            docs.ActiveWindow.Selection.SetRange(pStart, pEnd);
+            docs.ActiveWindow.ScrollIntoView(docs.ActiveWindow.Selection.Range, ref wd);
+        }
+        /// <summary>
+        /// Undoes exactly one Word action; a vowelled word inserted by DotCurrentWord counts as a
+        /// single action.
+        /// </summary>
+        public void Cancel()
+        {
+            Object ac = 1;
+            docs.ActiveWindow.Document.Undo(ref ac);
+        }
+        /// <summary>
+        /// All footnotes in the selection are joined into one string, each with a "☺ " prefix and a
+        /// trailing '\r'. The loop stops once the string reaches past SelectionStart plus pLength.
+        /// Example: SelectionStart 10 and pLength 5 stop it at length 15 or more. If the string
+        /// stays shorter, the length is cut to what remains.
+        /// </summary>
+        private string NextCharsFootnote(int pLength)
+        {
+            string toRet = string.Empty;
+            foreach (Footnote f in docs.ActiveWindow.Selection.Footnotes)
+            {
+                toRet += "☺ " + f.Range.Text + '\r';
+                if (toRet.Length - pLength >= SelectionStart) break;
+            }
+            if (toRet.Length < SelectionStart + pLength)
+                pLength = toRet.Length - SelectionStart;
+            return toRet.Substring(SelectionStart, pLength);
+        }
+        /// <summary>
+        /// Returns up to pLength characters from the cursor. When a second pane exists and is
+        /// active, the text comes from footnotes; otherwise it comes from the main text.
+        /// </summary>
+        internal string NextChars(int pLength)
+        {
+            string toRet = null;
+            int len = mTextLength, Start = docs.ActiveWindow.Selection.Start;
+            Range r;
+            Range rem = null;
+
+            if (docs.ActiveWindow.Panes.Count > 1 && docs.ActiveWindow.Panes[2].Selection.Active) 
+            {
+                toRet = NextCharsFootnote(pLength);
+            }
+            else
+        {
+            if (len - Start > pLength)
+            {
+                int n = pLength;
+                r = docs.Range(Start, Start + n);
+                // Range.Text can come back null, so the range keeps widening by pLength until it
+                // gives text.
+                while (r.Text==null)
+                {
+                    n += pLength;
+                    r = docs.Range(Start, Start + n);
+                }
+                // Field code text is skipped by searching forward in pLength steps for the closing
+                // !" and restarting the read just after it.
+                if (r.Text.Contains("HYPERLINK"))
+                {
+                    int i = 11 + r.Text.IndexOf("HYPERLINK");
+                    rem = docs.Range(r.Start + 11, r.Start + 10 + pLength);
+                    while (!rem.Text.Contains("!\""))
+                        rem = docs.Range(rem.End - 1, rem.End + pLength);
+                    if (rem.Text.Contains("!\""))
+                    {
+                        i = rem.Text.IndexOf("!\"") + "!\"".Length;
+                        r = docs.Range(rem.Start + i, rem.Start + i + pLength);
+                        rem = null;
+                    }
+                }
+            }
+            else
+                r = docs.Range(Start, len - 1);
+            toRet = r.Text;
+            if (rem!=null) toRet += rem.Text;
+            // A null result is turned into an empty string, so callers never get null from the
+            // main-text path.
+            if (toRet == null) toRet = string.Empty;
+        }
+            return toRet;
+        }
+    }
+}
