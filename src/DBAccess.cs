@@ -898,7 +898,7 @@ namespace Nikkud
             ShoreshRecord checkIt = null;
 
             end = mAllShorashim.Count;
-            i = 0;
+            i = -1; // i and end lie just outside the rows still searched, so row 0 is tested too
             while (found == false)
             {
                 j = (i + end) / 2;
@@ -984,7 +984,7 @@ namespace Nikkud
             bool isKisur = false;
 
             end = mAllWords.Count;
-            i = 0;
+            i = -1; // i and end lie just outside the rows still searched, so row 0 is tested too
             while (found == false)
             {
                 j = (i + end) / 2;
@@ -1105,7 +1105,7 @@ namespace Nikkud
             int result = 0;
 
             end = mAllWords.Count;
-            i = 0;
+            i = -1; // i and end lie just outside the rows still searched, so row 0 is tested too
             while (found == false)
             {
                 j = (i + end) / 2;
@@ -1152,7 +1152,7 @@ namespace Nikkud
         {
             List<MishkalRecord> retVal = new List<MishkalRecord>();
             int end = 0;
-            int start = mAllMishkalim.Count;
+            int start = mAllMishkalim.Count - 1; // end and start are the lowest and highest rows still searched
             int j;
             bool found = false;
             while (found == false)
@@ -1177,7 +1177,7 @@ namespace Nikkud
 
                 }
 
-                if (Math.Abs(start - end) < 2)
+                if (start < end)
                 {
                     break;
                 }

@@ -149,10 +149,10 @@ namespace Nikkud
             #region "תיקון דגש טעות בפועלים עם כפלות בפשוט עבר"
             // Kal future with a guttural second or third root letter in the listed persons: the
             // point before the last letter becomes patah. This assumes the form ends
-            // letter-point-letter, and Yarad needs at least four letters in NotDotted.
+            // letter-point-letter, and Nafi needs at least four letters in NotDotted.
             if (Shoresh.Length == 3 && Binyan == Binyan.Kal && Zeman == Zeman.Atid)
                 if ((new string[] { "ח", "ה", "ע" }.Contains(Shoresh[1].ToString()) && Shoresh[1] == DottedWord[DottedWord.Length - 3]) || (new string[] { "ח", "ה", "ע" }.Contains(Shoresh[2].ToString()) && Shoresh[2] == DottedWord.Last()))
-                    if (Gizra != Gizra.Yarad || NotDotted[3] != 'ו')
+                    if (Gizra != Gizra.Nafi || NotDotted[3] != 'ו')
                         if (Guf == Guf.Medabber || Guf == Guf.Medabberim || Guf == Guf.Nistar || Guf == Guf.Nisteret || Guf == Guf.Nocheah)
                             DottedWord = DottedWord.Substring(0, DottedWord.Length - 2) + 'ַ' + DottedWord.Last();
             #endregion
@@ -283,7 +283,7 @@ namespace Nikkud
                     }
                     #endregion
                     #region "גרונית אחרי אל"ף בתור שו"ת"
-                    if (DottedWord[i] == 'ְ' && Binyan == Binyan.Kal && Mussa != Guf.None && i > 3 && (Gizra == Gizra.Yarad || Gizra == Gizra.Hafan) && ((i < DottedWord.Length - 1 && Dot.IsThroaty(DottedWord[i + 1])) || Dot.IsThroaty(DottedWord[i - 1])) && (DottedWord[i - 2] == 'ְ' || DottedWord[i - 1] == 'ּ'))
+                    if (DottedWord[i] == 'ְ' && Binyan == Binyan.Kal && Mussa != Guf.None && i > 3 && (Gizra == Gizra.Nafi || Gizra == Gizra.Hafan) && ((i < DottedWord.Length - 1 && Dot.IsThroaty(DottedWord[i + 1])) || Dot.IsThroaty(DottedWord[i - 1])) && (DottedWord[i - 2] == 'ְ' || DottedWord[i - 1] == 'ּ'))
                     {
                         DottedWord = DottedWord.Substring(0, i) + 'ָ' + DottedWord.Substring(i + 1);
                     }
