@@ -271,7 +271,7 @@ namespace Nikkud
                 }
             }
             else
-                r = docs.Range(Start, len - 1);
+                r = docs.Range(Start, len);
             toRet = r.Text;
             if (rem!=null) toRet += rem.Text;
             // A null result is turned into an empty string, so callers never get null from the
