@@ -52,6 +52,9 @@ namespace Nikkud
 
             // sets the grid to display the data in the data table
             dataGridView1.DataSource = table;
+            // Set once the columns are bound: Mono's grid fails to size a column added to rows
+            // that lack its cells.
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
 
             SetLayout();
 
@@ -68,7 +71,7 @@ namespace Nikkud
             dataGridView1.Columns["Zeman"].Visible = false;
             dataGridView1.Columns["Binyan"].Visible = false;
             dataGridView1.Columns["Mussa"].Visible = false;
-            dataGridView1.Columns["last_updated"].HeaderText = "בחירה אחרונה";
+            dataGridView1.Columns["Last_Updated"].HeaderText = "בחירה אחרונה";
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace Nikkud
                 switch (d.RowState)
                 {
                     case DataRowState.Added:
-                        s = "insert into Shorashim (Id, Shoresh, Gizra, F3, last_date) values(?,?,?,?,?)";
+                        s = "insert into Shorashim (Id, Shoresh, Gizra, F3, Last_Updated) values(?,?,?,?,?)";
                         // Casting a DBNull cell throws, so every column read for an added row must
                         // be filled before saving; F3 always goes in as 1.
                         parameters = new object[] { (int)d["Id"], (string)d["Shoresh"], (int)d["Gizra"], 1, (string)d["Last_Updated"] };
@@ -100,6 +100,8 @@ namespace Nikkud
                     connection.Close();
                 }
             }
+            // The rows are now in the database, so the next save does not run them again.
+            table.AcceptChanges();
         }
 
         private void dataGridView1_RowLeave(object sender, DataGridViewCellEventArgs e)
