@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace Nikkud
 {
@@ -143,7 +144,10 @@ namespace Nikkud
             }
             else if (TypeOfFile == FileType.RichText)
             {
-                Rich.SaveFile(FullName);
+                // Mono's RTF writer gives a Hebrew letter or point as \'5XX, which no reader
+                // takes; each such one is written as the \uN escape of its code instead.
+                File.WriteAllText(FullName, Regex.Replace(Rich.Rtf, @"\\'(5[0-9A-F]{2})",
+                    m => "\\u" + Convert.ToInt32(m.Groups[1].Value, 16) + "?"));
             }
             else if (TypeOfFile == FileType.Word)
             {
