@@ -89,9 +89,9 @@ namespace Nikkud
         /// </summary>
         private void AddMishkalForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Only closes not started by the user, such as the OK button's DialogResult, validate
-            // and store; the title-bar close skips both.
-            if (e.CloseReason != CloseReason.UserClosing)
+            // Only the OK button's close validates and stores; the title-bar close skips both.
+            // Mono gives that button's close as UserClosing too, so DialogResult tells them apart.
+            if (DialogResult == DialogResult.OK)
             {
                 if (!IsDataValid())
                 {

@@ -84,7 +84,6 @@ namespace Nikkud
             this.AddBtn.TabIndex = 3;
             this.AddBtn.Text = "הוסף";
             this.AddBtn.UseVisualStyleBackColor = true;
-            this.AddBtn.Click += new System.EventHandler(this.AddBtn_Click);
             // 
             // CancelBtn
             // 

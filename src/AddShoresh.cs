@@ -12,8 +12,7 @@ namespace Nikkud
         //מאחסן את השורש לאחר עריכת האות הסופית וסימני הש'
         private string EditedShoresh;
         /// <summary>
-        /// False blocks the next FormClosing once; that handler resets it so a later close goes
-        /// through.
+        /// Whether the text passed the check of the last add.
         /// </summary>
         private bool ValidShoresh;
         private FormState State;
@@ -129,12 +128,16 @@ namespace Nikkud
             ValidShoresh = true;
         }
 
+        /// <summary>
+        /// The add is checked here: Mono closes the dialog as soon as the button sets DialogResult,
+        /// before the button's Click event, and .NET after it; an add that fails keeps it open.
+        /// </summary>
         private void AddShoresh_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!ValidShoresh)
+            if (DialogResult == DialogResult.OK)
             {
-                e.Cancel = true;
-                ValidShoresh = true;
+                AddBtn_Click(sender, e);
+                e.Cancel = !ValidShoresh;
             }
         }
 

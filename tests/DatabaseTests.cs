@@ -142,7 +142,7 @@ namespace Nikkud.Tests
         {
             using (AddShoresh form = new AddShoresh("ילדה"))
             {
-                Call(form, "AddBtn_Click", null, EventArgs.Empty);
+                form.DialogResult = DialogResult.OK;
                 FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.None, false);
                 Call(form, "AddShoresh_FormClosing", null, closing);
                 Assert.True(closing.Cancel);
@@ -159,7 +159,8 @@ namespace Nikkud.Tests
                 ((TextBox)Field(form, "NotDottedTxt")).Text = "קטזה";
                 form.DottedTxt.Text = "קָטְזָה";
                 Assert.True((bool)Call(form, "IsDataValid"));
-                Call(form, "AddMishkalForm_FormClosing", null, new FormClosingEventArgs(CloseReason.None, false));
+                form.DialogResult = DialogResult.OK;
+                Call(form, "AddMishkalForm_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));
             }
             Assert.Equal(4, record.Id);
             Assert.Equal("קטזה", record.NotDotted);
