@@ -74,6 +74,7 @@ namespace Nikkud
                 MyFileAccess.WDCloseFile();
             if (MyWordSearcher != null)
                 SaveDatabase();
+            Rules.Dispose();
         }
 
         private static void ShowMessage(string pText)
@@ -427,7 +428,8 @@ namespace Nikkud
         private void PropertiesBtn_Click(object sender, EventArgs e)
         {
             if (OptionsList.SelectedItem != null)
-                new WordProperties(OptionsList.SelectedItem).ShowDialog(this);
+                using (WordProperties form = new WordProperties(OptionsList.SelectedItem))
+                    form.ShowDialog(this);
         }
         #endregion
 
@@ -450,12 +452,12 @@ namespace Nikkud
         {
             if (!Dotting)
                 return;
-            AddShoresh form = new AddShoresh(CurrentWord.Word);
-            if (form.ShowDialog(this) == DialogResult.OK)
-            {
-                MyWordSearcher.Save(new Noun(form.ShoreshTxt.Text, form.DottedTxt.Text, DateTime.Now));
-                ShowOptions();
-            }
+            using (AddShoresh form = new AddShoresh(CurrentWord.Word))
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    MyWordSearcher.Save(new Noun(form.ShoreshTxt.Text, form.DottedTxt.Text, DateTime.Now));
+                    ShowOptions();
+                }
         }
 
         private void ChangeWordBtn_Click(object sender, EventArgs e)
@@ -463,20 +465,20 @@ namespace Nikkud
             Milla option = (Milla)OptionsList.SelectedItem;
             if (option == null || option.Kind != Sug.Shem)
                 return;
-            AddShoresh form = new AddShoresh(option.OriginalDotted, false);
-            if (form.ShowDialog(this) == DialogResult.OK)
-            {
-                try
+            using (AddShoresh form = new AddShoresh(option.OriginalDotted, false))
+                if (form.ShowDialog(this) == DialogResult.OK)
                 {
-                    MyWordSearcher.Delete(option);
-                    MyWordSearcher.Save(new Noun(option.OriginalNotDotted, form.DottedTxt.Text, DateTime.Now));
+                    try
+                    {
+                        MyWordSearcher.Delete(option);
+                        MyWordSearcher.Save(new Noun(option.OriginalNotDotted, form.DottedTxt.Text, DateTime.Now));
+                    }
+                    catch (Exception ex)
+                    {
+                        ShowMessage(ex.Message);
+                    }
+                    ShowOptions();
                 }
-                catch (Exception ex)
-                {
-                    ShowMessage(ex.Message);
-                }
-                ShowOptions();
-            }
         }
 
         private void DeleteBtn_Click(object sender, EventArgs e)
@@ -497,18 +499,21 @@ namespace Nikkud
 
         private void AddShoreshMenuItem_Click(object sender, EventArgs e)
         {
-            AddShoresh form = new AddShoresh();
-            if (form.ShowDialog(this) == DialogResult.OK)
-            {
-                MyWordSearcher.SaveShoresh(form.ShoreshTxt.Text, (Gizra)form.GizraCb.SelectedIndex);
-                RefreshOptions();
-            }
+            using (AddShoresh form = new AddShoresh())
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    MyWordSearcher.SaveShoresh(form.ShoreshTxt.Text, (Gizra)form.GizraCb.SelectedIndex);
+                    RefreshOptions();
+                }
         }
 
         private void AddMishkalMenuItem_Click(object sender, EventArgs e)
         {
             MishkalRecord record = new MishkalRecord();
-            if (new AddMishkal(record, MyWordSearcher.GetNextMishkalId()).ShowDialog(this) == DialogResult.OK)
+            DialogResult result;
+            using (AddMishkal form = new AddMishkal(record, MyWordSearcher.GetNextMishkalId()))
+                result = form.ShowDialog(this);
+            if (result == DialogResult.OK)
             {
                 try
                 {
@@ -533,9 +538,12 @@ namespace Nikkud
         /// </summary>
         private void EditTable(Form pTable)
         {
-            if (!SaveDatabase())
-                return;
-            pTable.ShowDialog(this);
+            using (pTable)
+            {
+                if (!SaveDatabase())
+                    return;
+                pTable.ShowDialog(this);
+            }
             try
             {
                 MyWordSearcher = new WordSearcher();
