@@ -4,9 +4,9 @@
 -- In Mishkalim the letters ק ט ז stand for the root letters; the numbers are those of the enums
 -- Zeman, Binyan, Guf and Gizra.
 
-create table Words (Id int primary key, Not_Dotted text, Dotted text, Last_Updated text);
-create table Shorashim (Id int primary key, Shoresh text, Gizra int, F3 int, Last_Updated text);
-create table Mishkalim (Id int primary key, Not_Dotted text, Dotted text, Zeman int, Binyan int, Guf int,
+create table Words (Id int primary key not null, Not_Dotted text, Dotted text, Last_Updated text);
+create table Shorashim (Id int primary key not null, Shoresh text, Gizra int, F3 int, Last_Updated text);
+create table Mishkalim (Id int primary key not null, Not_Dotted text, Dotted text, Zeman int, Binyan int, Guf int,
     Gizra int, Mussa int, Last_Updated text);
 
 insert into Words values (1, 'את', 'אֶת', '5786,1,2,12,0,0');
