@@ -416,8 +416,9 @@ namespace Nikkud
                         n.Shoresh = pShoresh;
                         n.gizra = pGizra;
                         n.LastUpdated = DateTime.Now;
-                        // The new record gets Sug 1 and keeps its default ID. The database row is
-                        // only touched through the last_updated update below.
+                        // The new record gets Sug 1 and keeps the ID of the record it replaces. The
+                        // database row is only touched through the last_updated update below.
+                        n.ID = mAllShorashim[i].ID;
                         n.Sug = 1;
                         mAllShorashim[i] = n;
                         ToDoCommands.Add("update Shorashim set last_updated = '" + GetNowDate() + "' where shoresh = '" +

@@ -69,6 +69,23 @@ namespace Nikkud.Tests
         }
 
         [Fact]
+        public void RootAddedAfterChoosingAVerbOfTheLastRootIsSaved()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                form.DocumentBox.Text = "שמר את";
+                form.Rules.StartDotFromBeginningCB.Checked = true;
+                form.StartDotting();
+                form.Choose();
+                WordSearcher searcher = (WordSearcher)Field(form, "MyWordSearcher");
+                searcher.SaveShoresh("גדל", Gizra.Shalem);
+                searcher.SaveOnDisk();
+            }
+            Assert.Equal(1, Count("select count(*) from Shorashim where Shoresh = 'גדל'"));
+        }
+
+        [Fact]
         public void AddedPatternIsUsedAndADuplicateIsRefused()
         {
             WordSearcher searcher = new WordSearcher();
