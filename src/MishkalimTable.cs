@@ -210,6 +210,17 @@ namespace Nikkud
             }
         }
 
+        /// <summary>
+        /// Mono's grid drops a row typed into its new row when the edit ends, so the row is
+        /// committed to the table here; on .NET the grid commits it itself.
+        /// </summary>
+        private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            DataRowView row = dataGridView1.Rows[e.RowIndex].DataBoundItem as DataRowView;
+            if (Type.GetType("Mono.Runtime") != null && row != null && row.IsNew)
+                BindingContext[table].EndCurrentEdit();
+        }
+
         private void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             string columnName = dataGridView1.Columns[e.ColumnIndex].HeaderText;

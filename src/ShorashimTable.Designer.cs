@@ -44,6 +44,7 @@ namespace Nikkud
             this.dataGridView1.Size = new System.Drawing.Size(419, 200);
             this.dataGridView1.TabIndex = 0;
             this.dataGridView1.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_RowLeave);
+            this.dataGridView1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
             // 
             // SaveShorashim
             // 

@@ -140,6 +140,53 @@ namespace Nikkud.Tests
             Assert.Equal(new[] { "שָׁמְרָה" }, Options(new WordSearcher(), "שמרה"));
         }
 
+        /// <summary>
+        /// Types pText into a cell of the grid, as a user does: the cell made current, edited and left.
+        /// </summary>
+        private static void Type(DataGridView pGrid, int pRow, string pColumn, string pText)
+        {
+            pGrid.CurrentCell = pGrid.Rows[pRow].Cells[pColumn];
+            pGrid.BeginEdit(true);
+            pGrid.EditingControl.Text = pText;
+            pGrid.EndEdit();
+        }
+
+        [Fact]
+        public void RowsTypedIntoTheGridsNewRowAreSaved()
+        {
+            using (ShorashimTable form = new ShorashimTable())
+            {
+                form.Show();
+                DataGridView grid = (DataGridView)Field(form, "dataGridView1");
+                int row = grid.NewRowIndex;
+                Type(grid, row, "Id", "10");
+                Type(grid, row, "Shoresh", "גדל");
+                Type(grid, row, "Gizra", "0");
+                Type(grid, row, "F3", "1");
+                Type(grid, row, "Last_Updated", Date);
+                ((Button)Field(form, "SaveShorashim")).PerformClick();
+            }
+            using (MishkalimTable form = new MishkalimTable())
+            {
+                form.Show();
+                DataGridView grid = (DataGridView)Field(form, "dataGridView1");
+                int row = grid.NewRowIndex;
+                Type(grid, row, "Id", "4");
+                Type(grid, row, "Not_Dotted", "קטזה");
+                Type(grid, row, "Dotted", "קָטְזָה");
+                Type(grid, row, "Guf_Ivrit", "נסתרת");
+                Type(grid, row, "Zeman_Ivrit", "עבר");
+                Type(grid, row, "Binyan_Ivrit", "קל");
+                Type(grid, row, "Gizra_Ivrit", "שלם");
+                Type(grid, row, "Mussa_Ivrit", "אין");
+                Type(grid, row, "Last_Updated", Date);
+                ((Button)Field(form, "SaveBtn")).PerformClick();
+            }
+            WordSearcher searcher = new WordSearcher();
+            Assert.Equal(new[] { "גָּדַל" }, Options(searcher, "גדל"));
+            Assert.Equal(new[] { "גָּדְלָה" }, Options(searcher, "גדלה"));
+        }
+
         [Fact]
         public void RootWindowStoresShinSinAndFinalLettersAsTheDatabaseDoes()
         {
