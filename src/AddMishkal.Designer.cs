@@ -122,6 +122,7 @@ namespace Nikkud
             // 
             // TimeCB
             // 
+            this.TimeCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.TimeCB.FormattingEnabled = true;
             this.TimeCB.Items.AddRange(new object[] {
             "עבר",
@@ -138,6 +139,7 @@ namespace Nikkud
             // 
             // GufCB
             // 
+            this.GufCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.GufCB.FormattingEnabled = true;
             this.GufCB.Items.AddRange(new object[] {
             "ללא",
@@ -163,6 +165,7 @@ namespace Nikkud
             // 
             // BinyanCB
             // 
+            this.BinyanCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.BinyanCB.FormattingEnabled = true;
             this.BinyanCB.Items.AddRange(new object[] {
             "קל",
@@ -198,6 +201,7 @@ namespace Nikkud
             // 
             // GizraCB
             // 
+            this.GizraCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.GizraCB.FormattingEnabled = true;
             this.GizraCB.Items.AddRange(new object[] {
             "הכל",
@@ -226,6 +230,7 @@ namespace Nikkud
             // 
             // ObjectCB
             // 
+            this.ObjectCB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ObjectCB.FormattingEnabled = true;
             this.ObjectCB.Items.AddRange(new object[] {
             "ללא",

@@ -22,8 +22,8 @@ namespace Nikkud
             InitializeComponent();
             TheNewMishkal = pMishkal;
             IdTxt.Text = pId.ToString();
-            // Index 0 preselects the first item of each list, so the combo texts are never empty
-            // unless the user clears them.
+            // Index 0 preselects the first item of each list, and the lists take no typed text, so
+            // the combo texts are never empty.
             GufCB.SelectedIndex = 0;
             TimeCB.SelectedIndex = 0;
             BinyanCB.SelectedIndex = 0;

@@ -416,10 +416,10 @@ namespace Nikkud
                         n.Shoresh = pShoresh;
                         n.gizra = pGizra;
                         n.LastUpdated = DateTime.Now;
-                        // The new record gets Sug 1 and keeps the ID of the record it replaces. The
+                        // The new record keeps the ID and Sug of the record it replaces. The
                         // database row is only touched through the last_updated update below.
                         n.ID = mAllShorashim[i].ID;
-                        n.Sug = 1;
+                        n.Sug = mAllShorashim[i].Sug;
                         mAllShorashim[i] = n;
                         ToDoCommands.Add("update Shorashim set last_updated = '" + GetNowDate() + "' where shoresh = '" +
                              pShoresh.Replace("'", "''") + "' and gizra = " + ((int)pGizra));
@@ -533,7 +533,8 @@ namespace Nikkud
                 {
                     if (mAllShorashim[i].Shoresh == pShoresh )
                     {
-                        mAllShorashim.RemoveAt(i);
+                        // Every gizra of the shoresh goes, as the delete below takes all its rows.
+                        mAllShorashim.RemoveAll(t => t.Shoresh == pShoresh);
 
 
 
@@ -582,9 +583,11 @@ namespace Nikkud
                 for (int i = 0; i < mAllWords.Count; i++)
                 {
 
-                    // Inserts before the first greater Word. This keeps the order that
-                    // SortedFindWordForInitials, FindSynonyms and IsExist search by.
-                    if (mAllWords[i].Word.CompareTo(pWord) > 0)
+                    // Inserts before the first greater Word, or equal Word with a greater DottedWord.
+                    // This keeps the order that SortedFindWordForInitials, FindSynonyms and
+                    // IsExist search by.
+                    if (mAllWords[i].Word.CompareTo(pWord) > 0 ||
+                        (mAllWords[i].Word == pWord && mAllWords[i].DottedWord.CompareTo(pWordDotted) > 0))
                     {
                         mAllWords.Insert(i, n);
                         inserted = true;

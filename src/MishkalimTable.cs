@@ -151,8 +151,14 @@ namespace Nikkud
             {
                 // ...updates the database file
                 connection.Open();
-                adapter.Update(changedRows);
-                connection.Close();
+                try
+                {
+                    adapter.Update(changedRows);
+                }
+                finally
+                {
+                    connection.Close();
+                }
 
                 // finalizes the changes
                 table.AcceptChanges();
@@ -224,7 +230,7 @@ namespace Nikkud
         private void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             string columnName = dataGridView1.Columns[e.ColumnIndex].HeaderText;
-            string row = dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString();
+            string row = Convert.ToString(dataGridView1.Rows[e.RowIndex].Cells[0].Value);
             MessageBox.Show("שגיאת נתונים בעמודה \"" + columnName + "\" שורה מס' " + row, "שגיאת נתונים",
                 MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                 MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);

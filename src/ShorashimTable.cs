@@ -95,9 +95,15 @@ namespace Nikkud
                         command.Parameters.AddWithValue("?", value);
                     // Each changed row opens, runs and closes the connection on its own, with no
                     // transaction spanning the rows.
-                    command.ExecuteNonQuery();
-                    // close connection
-                    connection.Close();
+                    try
+                    {
+                        command.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        // close connection, also when the command throws
+                        connection.Close();
+                    }
                 }
             }
             // The rows are now in the database, so the next save does not run them again.

@@ -43,8 +43,10 @@ namespace Nikkud
                 }
                 else
                 {
-                    // string.CompareTo orders by the current culture's rules.
-                    return x.Word.CompareTo(y.Word);
+                    // string.CompareTo orders by the current culture's rules. Equal words are
+                    // ordered by DottedWord, as IsExist searches them.
+                    int result = x.Word.CompareTo(y.Word);
+                    return result != 0 ? result : string.Compare(x.DottedWord, y.DottedWord);
                 }
             }
         }

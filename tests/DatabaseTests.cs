@@ -56,6 +56,9 @@ namespace Nikkud.Tests
             Assert.Empty(Options(searcher, "שמר"));
             Milla abbreviation = searcher.FindWordOptions("ר", true, true, 100, false, null).Single();
             Assert.Equal("המילה לא נמצאה במאגר", Assert.Throws<Exception>(() => searcher.Delete(abbreviation)).Message);
+            searcher.SaveShoresh("כתב", Gizra.Hafan);
+            searcher.Delete(searcher.FindWordOptions("כתב", false, true, 100, false, null).First());
+            Assert.Empty(Options(searcher, "כתב"));
             searcher.SaveOnDisk();
             Assert.Equal(0, Count("select count(*) from Shorashim where Shoresh = 'שמר'"));
         }
@@ -102,10 +105,12 @@ namespace Nikkud.Tests
             {
                 form.Show();
                 DataTable table = (DataTable)Field(form, "table");
-                table.Rows.Add(10, "גדל", 0, 1, Date);
+                table.Rows.Add(1, "גדל", 0, 1, Date);
                 table.Rows[0]["Gizra"] = 0;
                 table.Rows[0]["Last_Updated"] = "5786,1,3,12,0,0";
                 Button save = (Button)Field(form, "SaveShorashim");
+                Assert.ThrowsAny<Exception>(() => save.PerformClick());
+                table.Rows[3]["Id"] = 10;
                 save.PerformClick();
                 save.PerformClick();
             }
@@ -223,20 +228,29 @@ namespace Nikkud.Tests
                 ((TextBox)Field(form, "NotDottedTxt")).Text = "קטזה";
                 form.DottedTxt.Text = "קָטְזָה";
                 Assert.True((bool)Call(form, "IsDataValid"));
+                ComboBox guf = (ComboBox)Field(form, "GufCB");
+                guf.Text = "גוף אחר";
                 form.DialogResult = DialogResult.OK;
                 Call(form, "AddMishkalForm_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                Assert.Equal(guf.Items.IndexOf(guf.Text), (int)record.Guf);
             }
             Assert.Equal(4, record.Id);
             Assert.Equal("קטזה", record.NotDotted);
         }
 
         [Fact]
-        public void InsertThenDeleteOfTheSameWordLeavesNothingToRun()
+        public void InsertThenDeleteOfTheSameWordLeavesNothingToRunAndAStoredPairIsNotInsertedAgain()
         {
             DBAccess data = new DBAccess();
             data.Save("ילדה", "יַלְדָּה");
             data.Delete("ילדה", "יַלְדָּה");
             Assert.Empty((List<string>)Field(data, "ToDoCommands"));
+            data.Save("ספר", "סְפָר");
+            data.Save("ספר", "סִפֵּר");
+            data.Save("ספר", "סְפָר");
+            data.Save("ספר", "סִפֵּר");
+            data.Save("את", "אֶת");
+            Assert.Equal(2, ((List<string>)Field(data, "ToDoCommands")).Count(c => c.StartsWith("insert")));
         }
     }
 }
