@@ -256,16 +256,16 @@ namespace Nikkud
             List<MillaWithTehiliyot> NewWords = new List<MillaWithTehiliyot>();
             if (IsBegedKefet(PWord[0]))
             {
-                // string.Remove returns a new string, and these results are not stored, so PWord
-                // keeps its dagesh.
+                // The dagesh of the first letter is dropped; the prefixes below add one again
+                // where they double the letter.
                 if (PWord.Length > 1 && PWord[1] == 1468)
-                    PWord.Remove(1, 1);
+                    PWord = PWord.Remove(1, 1);
                 else if (PWord.Length > 2 && IsNikkud(PWord[1]))
                 {
                     if (PWord[2] == 1468)
-                        PWord.Remove(2, 1);
+                        PWord = PWord.Remove(2, 1);
                     else if (IsNikkud(PWord[2]) && PWord[3] == 1468)
-                        PWord.Remove(3, 1);
+                        PWord = PWord.Remove(3, 1);
                 }
             }
 
@@ -403,7 +403,7 @@ namespace Nikkud
                     break;
                 if (temp[i] == 1468)
                 { 
-                    temp = temp[0] + temp.Substring(2);
+                    temp = temp.Remove(i, 1);
                     break;
                 }
             }

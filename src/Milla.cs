@@ -62,10 +62,13 @@ namespace Nikkud
         {
             string dTehiliyot = "";
             int i = 0;
-            while (i < Tehiliyot.Length)
+            // Counts the prefix letters copied, as i also counts their points.
+            int letters = 0;
+            while (letters < Tehiliyot.Length)
             {
                 dTehiliyot += Dotted[i];
                 i++;
+                letters++;
                 while (Dot.IsNikkud(Dotted[i]))
                 {
                     dTehiliyot += Dotted[i];
@@ -148,6 +151,8 @@ namespace Nikkud
                                     retVal = -1;
                                 }
                             }
+                            else
+                                retVal = -1;
                         }
                         else if (Kind != PreviousMilla.Kind && m.Kind == PreviousMilla.Kind)
                         {
@@ -158,6 +163,8 @@ namespace Nikkud
                                     retVal = 1;
                                 }
                             }
+                            else
+                                retVal = 1;
                         }
                         else if (PreviousMilla.Kind == Sug.Poal && Kind == Sug.Poal && m.Kind == Sug.Poal)
                         {

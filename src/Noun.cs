@@ -48,7 +48,7 @@ namespace Nikkud
                 Shiyuch = שיוך.RasheTevoth;
             else if (NotDotted.Length < Dot.WithoutDots(pDotted).Length) // if original dotted word isn't notdotted
             {
-                if (NotDotted.Length == 1 && (pDotted[0] == NotDotted[0]) || pDotted.StartsWith(NotDotted))
+                if (NotDotted.Length == 1 && (pDotted[0] == NotDotted[0]) || Dot.WithoutDots(pDotted).StartsWith(NotDotted))
                     Shiyuch = שיוך.Kisur; // If original dotted word's not dotted is of one letter only then tehiliyot only will be "ka" with pattach. Also, if it only appends (such as "mishkal" and "mishkalei" with JoinedAfterKisur).
                 else Shiyuch = שיוך.Bituy; // if joined without " ", with dagesh
             }

@@ -149,10 +149,10 @@ namespace Nikkud
             #region "תיקון דגש טעות בפועלים עם כפלות בפשוט עבר"
             // Kal future with a guttural second or third root letter in the listed persons: the
             // point before the last letter becomes patah. This assumes the form ends
-            // letter-point-letter, and Nafi needs at least four letters in NotDotted.
+            // letter-point-letter.
             if (Shoresh.Length == 3 && Binyan == Binyan.Kal && Zeman == Zeman.Atid)
                 if ((new string[] { "ח", "ה", "ע" }.Contains(Shoresh[1].ToString()) && Shoresh[1] == DottedWord[DottedWord.Length - 3]) || (new string[] { "ח", "ה", "ע" }.Contains(Shoresh[2].ToString()) && Shoresh[2] == DottedWord.Last()))
-                    if (Gizra != Gizra.Nafi || NotDotted[3] != 'ו')
+                    if (Gizra != Gizra.Nafi || NotDotted.Length < 4 || NotDotted[3] != 'ו')
                         if (Guf == Guf.Medabber || Guf == Guf.Medabberim || Guf == Guf.Nistar || Guf == Guf.Nisteret || Guf == Guf.Nocheah)
                             DottedWord = DottedWord.Substring(0, DottedWord.Length - 2) + 'ַ' + DottedWord.Last();
             #endregion
@@ -303,14 +303,14 @@ namespace Nikkud
                                 {
                                     // DottedWord[i + 2] is the point under the next letter. A
                                     // sheva there calls for a full vowel rather than a hataf.
-                                    if (DottedWord[i + 2] == 'ְ')
+                                    if (DottedWord.Length > i + 2 && DottedWord[i + 2] == 'ְ')
                                         CorrectDot = 'ֶ';
                                     else
                                         CorrectDot = 'ֱ';
                                 }
                                 else if (DottedWord[i - 2] == 'ָ')
                                 {
-                                    if (DottedWord[i + 2] == 'ְ')
+                                    if (DottedWord.Length > i + 2 && DottedWord[i + 2] == 'ְ')
                                         CorrectDot = 'ָ';
                                     else
                                     {
@@ -328,7 +328,7 @@ namespace Nikkud
                                     }
                                     else
                                     {
-                                        if (i < DottedWord.Length - 1 && DottedWord[i + 2] == 'ְ')
+                                        if (i < DottedWord.Length - 2 && DottedWord[i + 2] == 'ְ')
                                             CorrectDot = 'ַ';
                                         else
                                             CorrectDot = 'ֲ';
@@ -459,7 +459,7 @@ namespace Nikkud
             // future or infinitive between the first and second root letters; the next letter
             // being the second root letter in Nifal past or present, Hifil or Hufal; or a
             // four-letter root with the previous letter equal to the second root letter.
-            return (Teva.Length > pShevaLoc + 1 && Teva[pShevaLoc] == 'ְ' && pShevaLoc != 1 && ((Binyan == Binyan.Hitpael && new string[] { "ת", "ש", "ס", "צ", "ז", "^" }.Contains(Teva[pShevaLoc - 1].ToString()) && Teva.Length > pShevaLoc + 5) || (Binyan == Binyan.Kal && ((Zeman == Zeman.Atid || Zeman == Zeman.ShemHapoal) && Shoresh[1] == Teva[pShevaLoc + 1] && Shoresh[0] == Dotted[pShevaLoc - 1])) || (Shoresh[1] == Teva[pShevaLoc + 1] && ((Binyan == Binyan.Nifal && (Zeman == Zeman.Avar || Zeman == Zeman.Benoni)) || Binyan == Binyan.Hifil || Binyan == Binyan.Hufal)) || Shoresh.Length == 4 && Shoresh[1] == Teva[pShevaLoc - 1]));
+            return (Teva.Length > pShevaLoc + 1 && Teva[pShevaLoc] == 'ְ' && pShevaLoc != 1 && ((Binyan == Binyan.Hitpael && new string[] { "ת", "ש", "ס", "צ", "ז", "^" }.Contains(Teva[pShevaLoc - 1].ToString()) && Teva.Length > pShevaLoc + 5) || (Binyan == Binyan.Kal && ((Zeman == Zeman.Atid || Zeman == Zeman.ShemHapoal) && Shoresh[1] == Teva[pShevaLoc + 1] && Shoresh[0] == Teva[pShevaLoc - 1])) || (Shoresh[1] == Teva[pShevaLoc + 1] && ((Binyan == Binyan.Nifal && (Zeman == Zeman.Avar || Zeman == Zeman.Benoni)) || Binyan == Binyan.Hifil || Binyan == Binyan.Hufal)) || Shoresh.Length == 4 && Shoresh[1] == Teva[pShevaLoc - 1]));
         }
     }
 }

@@ -138,6 +138,27 @@ namespace Nikkud.Tests
         }
 
         [Fact]
+        public void PrefixRulesKeepTheStemsPoints()
+        {
+            // The stem's dagesh goes and its vowel stays, with the vowel written first.
+            Assert.Equal("סֵפֶר", Dot.CutPrefix("הַסֵּפֶר", 1));
+            WordSearcher searcher = new WordSearcher();
+            searcher.Save(new Noun("כל", "כֹּל", DateTime.Now));
+            Assert.Equal(new[] { "וְכֹל", "וָכֹל" }, Options(searcher, "וכל"));
+            searcher.Save(new Noun("ולד", "וֹלָד", DateTime.Now));
+            Assert.Equal(new[] { "וּוֹלָד" }, Options(searcher, "וולד"));
+            Assert.Equal("וּבְ", new Noun("ובבית", "וּבְבַיִת", "בית", "בַיִת", DateTime.Now).DottedTehiliyot);
+            Assert.Equal(שיוך.Kisur, new Noun("משקל", "מִשְׁקְלֵי", DateTime.Now).Shiyuch);
+        }
+
+        [Fact]
+        public void VerbRulesTakeAShortFutureAndAGutturalBeforeTheLastLetter()
+        {
+            Assert.Equal("יֵדַע", new Poal(Gizra.Nafi, "ידע", 1, "ידע", "יֵדַע", Zeman.Atid, Binyan.Kal, Guf.Nistar, Guf.None, DateTime.Now, DateTime.Now, null).Dotted);
+            Assert.Equal("פַּעֲל", new Poal(Gizra.Shalem, "פעל", 1, "פעל", "פַּעְל", Zeman.Avar, Binyan.Kal, Guf.Nistar, Guf.None, DateTime.Now, DateTime.Now, null).Dotted);
+        }
+
+        [Fact]
         public void LastChoiceRanksFirst()
         {
             WordSearcher searcher = new WordSearcher();
