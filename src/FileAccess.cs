@@ -93,16 +93,21 @@ namespace Nikkud
             // cancelling leaves the current document as it is.
             while(Dresult == DialogResult.OK)
             {
-                if (Open.FileName.EndsWith(TxtEnd))
+                if (Open.FileName.EndsWith(TxtEnd, StringComparison.OrdinalIgnoreCase))
                 {
+                    // The Word document open until now is closed, as Word holds it.
+                    if (TypeOfFile == FileType.Word)
+                        MyWordFile.Close();
                     TypeOfFile = FileType.Text;
                     Name = Open.SafeFileName;
                     FullName = Open.FileName;
                     Rich.Text = GetFileContent(FileEncoding);
                     return;
                 }
-                else if (Open.FileName.EndsWith(RTFEnd))
+                else if (Open.FileName.EndsWith(RTFEnd, StringComparison.OrdinalIgnoreCase))
                 {
+                    if (TypeOfFile == FileType.Word)
+                        MyWordFile.Close();
                     TypeOfFile = FileType.RichText;
                     Name = Open.SafeFileName;
                     FullName = Open.FileName;
@@ -118,8 +123,10 @@ namespace Nikkud
                     }
                     return;
                 }
-                else if (Open.FileName.EndsWith(Word7End) || Open.FileName.EndsWith(Word3End))
+                else if (Open.FileName.EndsWith(Word7End, StringComparison.OrdinalIgnoreCase) || Open.FileName.EndsWith(Word3End, StringComparison.OrdinalIgnoreCase))
                 {
+                    if (TypeOfFile == FileType.Word)
+                        MyWordFile.Close();
                     MyWordFile = new WordFile(Open.FileName);
                     // The text of a Word document stays in Word and is never loaded into the box.
                     Rich.Clear();
@@ -169,7 +176,7 @@ namespace Nikkud
                 // FileName already holds the full path, so this stays right only while
                 // InitialDirectory is empty.
                 FullName = Save.InitialDirectory + Save.FileName;
-                if (Save.FileName.EndsWith(TxtEnd))
+                if (Save.FileName.EndsWith(TxtEnd, StringComparison.OrdinalIgnoreCase))
                 {
                     // Switching away from Word closes the document held in Word, so later Word
                     // calls must not run.
@@ -177,14 +184,21 @@ namespace Nikkud
                         MyWordFile.Close();
                     TypeOfFile = FileType.Text;
                 }
-                else if (Save.FileName.EndsWith(RTFEnd))
+                else if (Save.FileName.EndsWith(RTFEnd, StringComparison.OrdinalIgnoreCase))
                 {
                     if (TypeOfFile == FileType.Word)
                         MyWordFile.Close();
                     TypeOfFile = FileType.RichText;
                 }
-                else if (Save.FileName.EndsWith(Word3End) || Save.FileName.EndsWith(Word7End))
-                    TypeOfFile = FileType.Word;
+                else if (Save.FileName.EndsWith(Word3End, StringComparison.OrdinalIgnoreCase) || Save.FileName.EndsWith(Word7End, StringComparison.OrdinalIgnoreCase))
+                {
+                    // Word saves its document under the new name; a text or rich-text document
+                    // is written as it is, and a new one as text.
+                    if (TypeOfFile == FileType.Word)
+                        MyWordFile.SaveAs(FullName);
+                    else if (TypeOfFile == FileType.None)
+                        TypeOfFile = FileType.Text;
+                }
                 SaveFile(RichBox, FormEncoding);
             }
             return Name;

@@ -68,9 +68,8 @@ namespace Nikkud
         {
             WordApp = new ApplicationClass();
 
-            // This object is replaced by the result of Documents.Open below; if the open throws,
-            // the catch block reads this one.
-            docs = new DocumentClass();
+            // Set by Documents.Open below; if the open throws, it stays null for the catch block.
+            docs = null;
             Object fileNameObj = FullName;
             Object nullobject = System.Reflection.Missing.Value;
             Object falseobj = false;
@@ -96,7 +95,7 @@ namespace Nikkud
             catch (Exception e)
             {
                 string message = e.Message;
-                if (docs.ActiveWindow.Active)
+                if (docs != null && docs.ActiveWindow.Active)
                     Close();
                 // The exception is rethrown unchanged, so callers still see a failed open.
                 throw;
@@ -112,13 +111,24 @@ namespace Nikkud
             {
                 docs.Save();
             }
-            catch (COMException)
+            catch (COMException e)
             {
+                MessageBox.Show("הקובץ לא נשמר: " + e.Message, "שגיאה בשמירה", MessageBoxButtons.OK,
+                    MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
             }
         }
         /// <summary>
-        /// Closes the active window without saving; COM errors are swallowed, so closing an already
-        /// closed window is silent.
+        /// Saves the document under a new name, which it keeps from then on.
+        /// </summary>
+        public void SaveAs(string pFullName)
+        {
+            FullName = pFullName;
+            Object fileNameObj = pFullName;
+            docs.SaveAs(ref fileNameObj);
+        }
+        /// <summary>
+        /// Closes the active window without saving and quits the Word started for it; COM errors
+        /// are swallowed, so closing an already closed window is silent.
         /// </summary>
         public void Close()
         {
@@ -127,6 +137,7 @@ namespace Nikkud
             try
             {
                 WordApp.ActiveWindow.Close(ref doNotSave, ref missingValue);
+                WordApp.Quit(ref doNotSave, ref missingValue, ref missingValue);
             }
             catch (COMException)
             {
@@ -212,7 +223,8 @@ namespace Nikkud
         /// All footnotes in the selection are joined into one string, each with a "☺ " prefix and a
         /// trailing '\r'. The loop stops once the string reaches past SelectionStart plus pLength.
         /// Example: SelectionStart 10 and pLength 5 stop it at length 15 or more. If the string
-        /// stays shorter, the length is cut to what remains.
+        /// stays shorter, the length is cut to what remains, and nothing remains when it ends before
+        /// SelectionStart.
         /// </summary>
         private string NextCharsFootnote(int pLength)
         {
@@ -223,8 +235,8 @@ namespace Nikkud
                 if (toRet.Length - pLength >= SelectionStart) break;
             }
             if (toRet.Length < SelectionStart + pLength)
-                pLength = toRet.Length - SelectionStart;
-            return toRet.Substring(SelectionStart, pLength);
+                pLength = Math.Max(0, toRet.Length - SelectionStart);
+            return toRet.Substring(Math.Min(SelectionStart, toRet.Length), pLength);
         }
         /// <summary>
         /// Returns up to pLength characters from the cursor. When a second pane exists and is
@@ -254,13 +266,13 @@ namespace Nikkud
                     n += pLength;
                     r = docs.Range(Start, Start + n);
                 }
-                // Field code text is skipped by searching forward in pLength steps for the closing
-                // !" and restarting the read just after it.
+                // Field code text is skipped by searching forward in pLength steps, up to the end
+                // of the text, for the closing !" and restarting the read just after it.
                 if (r.Text.Contains("HYPERLINK"))
                 {
                     int i = 11 + r.Text.IndexOf("HYPERLINK");
-                    rem = docs.Range(r.Start + 11, r.Start + 10 + pLength);
-                    while (!rem.Text.Contains("!\""))
+                    rem = docs.Range(r.Start + i, r.Start + i - 1 + pLength);
+                    while (!rem.Text.Contains("!\"") && rem.End < len)
                         rem = docs.Range(rem.End - 1, rem.End + pLength);
                     if (rem.Text.Contains("!\""))
                     {

@@ -32,6 +32,14 @@ namespace Microsoft.Office.Interop.Word
         {
             get { return documents.Last.ActiveWindow; }
         }
+
+        /// <summary>
+        /// There is no Word process here to end: the document's window is closed.
+        /// </summary>
+        public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
+        {
+            documents.Last.ActiveWindow.Active = false;
+        }
     }
 
     public class Documents
@@ -55,7 +63,7 @@ namespace Microsoft.Office.Interop.Word
     /// </summary>
     public class Document
     {
-        private readonly string path;
+        private string path;
         internal string Text = string.Empty;
         internal List<WdColorIndex> Colors = new List<WdColorIndex>();
         private readonly Stack<Tuple<string, List<WdColorIndex>, int, int>> undo = new Stack<Tuple<string, List<WdColorIndex>, int, int>>();
@@ -83,6 +91,15 @@ namespace Microsoft.Office.Interop.Word
         public void Save()
         {
             File.WriteAllText(path, Text, new UTF8Encoding(false));
+        }
+
+        /// <summary>
+        /// Saves to FileName, which later saves go to.
+        /// </summary>
+        public void SaveAs(ref object FileName)
+        {
+            path = (string)FileName;
+            Save();
         }
 
         public Range Range(int Start, int End)
