@@ -45,8 +45,9 @@ namespace Nikkud.Tests
             {
                 timer.Stop();
                 BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(pDialog())).Text = pFileName;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(pDialog())).PerformClick();
+                FileDialog dialog = pDialog();
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = pFileName;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
             };
             timer.Start();
         }
