@@ -59,12 +59,12 @@ namespace Nikkud
                 char First = PWord[0];
                 char NotNikkud = PWord[1];
                 string Result = PPrefix + "";
-                // When the second character is a shin dot or a dagesh (1468), the vowel that
+                // When the second character is a shin dot or a dagesh, the vowel that
                 // decides the prefix sits further on; this reads PWord[2] and maybe PWord[3], so
                 // the word must be long enough or an IndexOutOfRangeException follows.
-                if (NotNikkud == RightShin || NotNikkud == LeftShin || NotNikkud == 1468)
+                if (NotNikkud == RightShin || NotNikkud == LeftShin || NotNikkud == Dagesh)
                 {
-                    if (PWord[2] == 1473 || PWord[2] == 1474 || PWord[2] == 1468)
+                    if (PWord[2] == RightShin || PWord[2] == LeftShin || PWord[2] == Dagesh)
                         NotNikkud = PWord[3];
                     else
                         NotNikkud = PWord[2];
@@ -125,9 +125,9 @@ namespace Nikkud
                 char First = PWord[0];
                 char NotNikkud = PWord[1];
                 string Result = PPrefix + "";
-                if (NotNikkud == RightShin || NotNikkud == LeftShin || NotNikkud == 1468)
+                if (NotNikkud == RightShin || NotNikkud == LeftShin || NotNikkud == Dagesh)
                 {
-                    if (PWord[2] == 1473 || PWord[2] == 1474 || PWord[2] == 1468)
+                    if (PWord[2] == RightShin || PWord[2] == LeftShin || PWord[2] == Dagesh)
                         NotNikkud = PWord[3];
                     else
                         NotNikkud = PWord[2];
@@ -175,16 +175,16 @@ namespace Nikkud
             string Word = PPrefix + "";
             List<MillaWithTehiliyot> FinalList = new List<MillaWithTehiliyot>();
             // Throat letters, resh (1512), and a lamed-yod-nun-kof-mem-vav letter followed by
-            // sheva (1456) cannot take the doubling dagesh, so the prefix's vowel changes in its
+            // sheva cannot take the doubling dagesh, so the prefix's vowel changes in its
             // place.
-            if (IsThroaty(PWord[0]) || PWord[0] == 1512 || (IsLiNakam(PWord[0]) && PWord[1] == 1456))
+            if (IsThroaty(PWord[0]) || PWord[0] == 1512 || (IsLiNakam(PWord[0]) && PWord[1] == Sheva))
             {
                 // Before alef (1488) or resh the prefix takes kamas.
                 if (PWord[0] == 1488 || PWord[0] == 1512)
                     Word += Kamas;
                 else if ("הע".Contains(PWord[0]) && NumOfHavarot(PWord) == 1)
                     Word += Kamas;
-                else if (PWord[1] == 1464 || PWord[1] == 1459 && PWord[0] != 1506)
+                else if (PWord[1] == Kamas || PWord[1] == HtfKamas && PWord[0] != 1506)
                     Word += Segol;
                 else if(PWord[0] == 1506)
                     Word += Kamas;
@@ -193,7 +193,7 @@ namespace Nikkud
                     Word += Patah;
                     // For these letters with sheva a second form is also added, with patah and a
                     // dagesh in the first letter, placed ahead of the main form in the list.
-                    if (IsLiNakam(PWord[0]) && PWord[1] == 1456)
+                    if (IsLiNakam(PWord[0]) && PWord[1] == Sheva)
                         FinalList.Add(new MillaWithTehiliyot(PPrefix + "" + Patah + PWord[0] + Dagesh + PWord.Substring(1), true));
                 }
                 Word += PWord;
@@ -229,8 +229,8 @@ namespace Nikkud
         }
 
         /// <summary>
-        /// Counts vowel marks that make a syllable: shin dots and sheva (1456) do not count, and a
-        /// dagesh (1468) counts only after vav (1493), where it is a shuruk; a dagesh in the first
+        /// Counts vowel marks that make a syllable: shin dots and sheva do not count, and a
+        /// dagesh counts only after vav (1493), where it is a shuruk; a dagesh in the first
         /// position reads PWord[-1] and throws an exception.
         /// </summary>
         public static int NumOfHavarot(string PWord)
@@ -238,9 +238,9 @@ namespace Nikkud
             int NumOfHavarot = 0;
             for (int i = 0; i < PWord.Length; i++)
             {
-                if (IsNikkud(PWord[i]) && PWord[i] != 1474 &&
-                    PWord[i] != 1473 && PWord[i] != 1456
-                    && (PWord[i] != 1468 || PWord[i - 1] == 1493))
+                if (IsNikkud(PWord[i]) && PWord[i] != LeftShin &&
+                    PWord[i] != RightShin && PWord[i] != Sheva
+                    && (PWord[i] != Dagesh || PWord[i - 1] == 1493))
                     NumOfHavarot++;
             }
             return NumOfHavarot;
@@ -258,13 +258,13 @@ namespace Nikkud
             {
                 // The dagesh of the first letter is dropped; the prefixes below add one again
                 // where they double the letter.
-                if (PWord.Length > 1 && PWord[1] == 1468)
+                if (PWord.Length > 1 && PWord[1] == Dagesh)
                     PWord = PWord.Remove(1, 1);
                 else if (PWord.Length > 2 && IsNikkud(PWord[1]))
                 {
-                    if (PWord[2] == 1468)
+                    if (PWord[2] == Dagesh)
                         PWord = PWord.Remove(2, 1);
-                    else if (IsNikkud(PWord[2]) && PWord[3] == 1468)
+                    else if (IsNikkud(PWord[2]) && PWord[3] == Dagesh)
                         PWord = PWord.Remove(3, 1);
                 }
             }
@@ -401,7 +401,7 @@ namespace Nikkud
             {
                 if (IsOt(temp[i]))
                     break;
-                if (temp[i] == 1468)
+                if (temp[i] == Dagesh)
                 { 
                     temp = temp.Remove(i, 1);
                     break;
@@ -588,11 +588,11 @@ namespace Nikkud
                 if (ch != Sheva && ch != RightShin && ch != LeftShin)
                     NoHirikOrSegol += ch;
             }
-            return NoHirikOrSegol.Length == 5 && (((NoHirikOrSegol[1] == 1465
-                || NoHirikOrSegol[1] == 1462 || NoHirikOrSegol[1] == 1461
-                || NoHirikOrSegol[1] == 1464 || NoHirikOrSegol[1] == 1463 && IsThroaty(NoHirikOrSegol[2])))
-                && ((NoHirikOrSegol[3] == 1462 && (NoHirikOrSegol[4] != 1492 || WithoutDots(NoHirikOrSegol) == "הגה"))
-                || (NoHirikOrSegol[3] == 1463 && (IsThroaty(NoHirikOrSegol[2]) || IsThroaty(NoHirikOrSegol[4])))));
+            return NoHirikOrSegol.Length == 5 && (((NoHirikOrSegol[1] == Holam
+                || NoHirikOrSegol[1] == Segol || NoHirikOrSegol[1] == Sere
+                || NoHirikOrSegol[1] == Kamas || NoHirikOrSegol[1] == Patah && IsThroaty(NoHirikOrSegol[2])))
+                && ((NoHirikOrSegol[3] == Segol && (NoHirikOrSegol[4] != 1492 || WithoutDots(NoHirikOrSegol) == "הגה"))
+                || (NoHirikOrSegol[3] == Patah && (IsThroaty(NoHirikOrSegol[2]) || IsThroaty(NoHirikOrSegol[4])))));
         }
 
         public static bool IsOt(char Letter)
@@ -637,9 +637,9 @@ namespace Nikkud
             // A word ends with an open syllable when its last character is he, alef, a yod after
             // hirik or sere, a shuruk or holam vav, or a bare patah or kamas.
             return ((Word.Last() == 1492 || Word.Last() == 1488 
-                || (Word.Last() == 1497 && Word.Length > 1 && (Word[Word.Length - 2] == 1460 || Word[Word.Length - 2] == 1461)))
-                || Word.EndsWith(FShuruk) || Word.EndsWith(FHolam) || Word.Last() == 1463)
-                || Word.Last() == 1464;
+                || (Word.Last() == 1497 && Word.Length > 1 && (Word[Word.Length - 2] == Hirik || Word[Word.Length - 2] == Sere)))
+                || Word.EndsWith(FShuruk) || Word.EndsWith(FHolam) || Word.Last() == Patah)
+                || Word.Last() == Kamas;
         }
 
         public static bool IsVeheemanty(char Letter)

@@ -280,8 +280,8 @@ namespace Nikkud
                     {
                         string Dotted = WordsList[i].Dotted;
                         if (DottedIndex < Dotted.Length - 1 && (!Dot.IsNikkud(Dotted[DottedIndex + 1])
-                            || (pDoubleChar == 'ו' && ((Dotted[DottedIndex + 1] == 1468 && (Dotted.Length <= DottedIndex + 2 || !Dot.IsNikkud(Dotted[DottedIndex + 2])))
-                            || (Dotted[DottedIndex + 1] == 1465 && (DottedIndex == 0 || !Dot.IsNikkud(Dotted[DottedIndex - 1]) || Dotted[DottedIndex - 1] == 1468))))))
+                            || (pDoubleChar == 'ו' && ((Dotted[DottedIndex + 1] == Dot.Shuruk && (Dotted.Length <= DottedIndex + 2 || !Dot.IsNikkud(Dotted[DottedIndex + 2])))
+                            || (Dotted[DottedIndex + 1] == Dot.Holam && (DottedIndex == 0 || !Dot.IsNikkud(Dotted[DottedIndex - 1]) || Dotted[DottedIndex - 1] == Dot.Dagesh))))))
                             KeepWord = pDoubleChar == 'י' && DottedIndex < Dotted.Length - 2 && (Dotted.Substring(DottedIndex, 2) == "וּ" || Dotted.Substring(DottedIndex, 2) == "וֹ");
                         else KeepWord = true;
                     }
