@@ -57,22 +57,22 @@ namespace Nikkud
             else
             {
                 char First = PWord[0];
-                char NotNikkud = PWord[1];
+                char FirstVowel = PWord[1];
                 string Result = PPrefix + "";
                 // When the second character is a shin dot or a dagesh, the vowel that
                 // decides the prefix sits further on; this reads PWord[2] and maybe PWord[3], so
                 // the word must be long enough or an IndexOutOfRangeException follows.
-                if (NotNikkud == RightShin || NotNikkud == LeftShin || NotNikkud == Dagesh)
+                if (FirstVowel == RightShin || FirstVowel == LeftShin || FirstVowel == Dagesh)
                 {
                     if (PWord[2] == RightShin || PWord[2] == LeftShin || PWord[2] == Dagesh)
-                        NotNikkud = PWord[3];
+                        FirstVowel = PWord[3];
                     else
-                        NotNikkud = PWord[2];
+                        FirstVowel = PWord[2];
                 }
                 // A hataf vowel on the first letter turns into the matching full vowel on the
                 // prefix, and a sheva turns into hirik; anything else leaves the prefix with
                 // sheva.
-                switch (NotNikkud)
+                switch (FirstVowel)
                 {
                     case HtfSegol:
                         Result += Segol;
@@ -123,16 +123,16 @@ namespace Nikkud
             else
             {
                 char First = PWord[0];
-                char NotNikkud = PWord[1];
+                char FirstVowel = PWord[1];
                 string Result = PPrefix + "";
-                if (NotNikkud == RightShin || NotNikkud == LeftShin || NotNikkud == Dagesh)
+                if (FirstVowel == RightShin || FirstVowel == LeftShin || FirstVowel == Dagesh)
                 {
                     if (PWord[2] == RightShin || PWord[2] == LeftShin || PWord[2] == Dagesh)
-                        NotNikkud = PWord[3];
+                        FirstVowel = PWord[3];
                     else
-                        NotNikkud = PWord[2];
+                        FirstVowel = PWord[2];
                 }
-                switch (NotNikkud)
+                switch (FirstVowel)
                 {
                     case HtfSegol:
                         Result += Segol;
@@ -251,7 +251,7 @@ namespace Nikkud
         /// definite-article forms for 'ה', 'כ', 'ל' and 'ב', and pIsFuture adds them for 'ו' before
         /// a future-tense letter (IsEthan).
         /// </summary>
-        public static List<MillaWithTehiliyot> FixWordWithMoshwVechalev(char Prefix, string PWord, bool pIsFuture, bool AddKnown)
+        public static List<MillaWithTehiliyot> FixWordWithMosheVechalev(char Prefix, string PWord, bool pIsFuture, bool AddKnown)
         {
             List<MillaWithTehiliyot> NewWords = new List<MillaWithTehiliyot>();
             if (IsBegedKefet(PWord[0]))
@@ -276,33 +276,31 @@ namespace Nikkud
                     // dagesh.
                     if (!IsAntiDagesh(PWord[0]))
                         PWord = PWord[0] + Dagesh.ToString() + PWord.Substring(1);
-                    MillaWithTehiliyot Tehiliyot3 = new MillaWithTehiliyot("ש" + RightShin + Segol + PWord, false);
-                    NewWords.Add(Tehiliyot3);
+                    NewWords.Add(new MillaWithTehiliyot("ש" + RightShin + Segol + PWord, false));
                     break;
                 case 'מ':
-                    string WordToAdd7;
+                    string WithMem;
                     if (!IsAntiDagesh(PWord[0]))
                     {
                         // Before a yod with sheva, the prefix 'מ' takes hirik and the yod's sheva
                         // is removed, with no dagesh added.
                         if (PWord.StartsWith("י" + Sheva))
-                            WordToAdd7 = "מ" + Hirik + PWord[0] +
+                            WithMem = "מ" + Hirik + PWord[0] +
                                 PWord.Substring(2);
                         else
-                            WordToAdd7 = "מ" + Hirik + PWord[0] + Dagesh +
+                            WithMem = "מ" + Hirik + PWord[0] + Dagesh +
                                 PWord.Substring(1);
                     }
                     else if (PWord == "חוּץ" || PWord == "חוּט" || PWord == "חוּצָה")
-                        WordToAdd7 = "מ" + Hirik + PWord;
+                        WithMem = "מ" + Hirik + PWord;
                     else
-                        WordToAdd7 = "מ" + Sere + PWord;
-                    MillaWithTehiliyot Tehiliyot7 = new MillaWithTehiliyot(WordToAdd7, false);
-                    NewWords.Add(Tehiliyot7);
+                        WithMem = "מ" + Sere + PWord;
+                    NewWords.Add(new MillaWithTehiliyot(WithMem, false));
                     break;
                 case 'ה':
                     if (AddKnown)
                         NewWords.AddRange(DotKnownPrefix(Prefix, PWord));
-                    MillaWithTehiliyot Tehiliyot16;
+                    MillaWithTehiliyot WithHe;
                     // The prefix 'ה' takes hataf patah only when the first two marks hold no sheva
                     // or hataf and the first letter is not a throat letter.
                     if (PWord.Length > 1 && PWord[1] != Sheva && PWord[1] != HtfKamas
@@ -311,18 +309,18 @@ namespace Nikkud
                                  && PWord[2] != HtfPatah && PWord[2] != HtfSegol ))
                         && !IsThroaty(PWord[0]))
                     {
-                        Tehiliyot16 = new MillaWithTehiliyot('ה' + "" + HtfPatah + PWord, false);
+                        WithHe = new MillaWithTehiliyot('ה' + "" + HtfPatah + PWord, false);
                     }
                     else if (PWord.Length > 1 && PWord[1] != Kamas)
-                        Tehiliyot16 = new
+                        WithHe = new
                             MillaWithTehiliyot('ה' + "" + Patah + PWord, false);
                     else
-                        Tehiliyot16 = new
+                        WithHe = new
                             MillaWithTehiliyot('ה' + "" + Segol + PWord, false);
-                    NewWords.Add(Tehiliyot16);
+                    NewWords.Add(WithHe);
                     break;
                 case 'ו':
-                    string WordToAdd18;
+                    string SegolitWord;
                     // Before bet, vav, mem or pe, or a sheva in one of the next two positions, the
                     // vav is voweled as shuruk; a yod with sheva is left out because it merges
                     // into a hirik instead.
@@ -330,9 +328,9 @@ namespace Nikkud
                         || (PWord.Length > 2 && PWord[2] == Sheva)) ) && !PWord.StartsWith("י" + Sheva))
                     {
                         NewWords.Add(new MillaWithTehiliyot('ו' + "" + Dagesh + PWord, false));
-                        WordToAdd18 = DotSegolitPrefix(Prefix, PWord);
-                        if (WordToAdd18 != null)
-                            NewWords.Add(new MillaWithTehiliyot(WordToAdd18, false));
+                        SegolitWord = DotSegolitPrefix(Prefix, PWord);
+                        if (SegolitWord != null)
+                            NewWords.Add(new MillaWithTehiliyot(SegolitWord, false));
                     }
                     else
                     {
@@ -582,17 +580,17 @@ namespace Nikkud
         /// </summary>
         private static bool IsWordSegolit(string Word)
         {
-            string NoHirikOrSegol = "";
+            string NoShevaOrShin = "";
             foreach (char ch in Word)
             {
                 if (ch != Sheva && ch != RightShin && ch != LeftShin)
-                    NoHirikOrSegol += ch;
+                    NoShevaOrShin += ch;
             }
-            return NoHirikOrSegol.Length == 5 && (((NoHirikOrSegol[1] == Holam
-                || NoHirikOrSegol[1] == Segol || NoHirikOrSegol[1] == Sere
-                || NoHirikOrSegol[1] == Kamas || NoHirikOrSegol[1] == Patah && IsThroaty(NoHirikOrSegol[2])))
-                && ((NoHirikOrSegol[3] == Segol && (NoHirikOrSegol[4] != 1492 || WithoutDots(NoHirikOrSegol) == "הגה"))
-                || (NoHirikOrSegol[3] == Patah && (IsThroaty(NoHirikOrSegol[2]) || IsThroaty(NoHirikOrSegol[4])))));
+            return NoShevaOrShin.Length == 5 && (((NoShevaOrShin[1] == Holam
+                || NoShevaOrShin[1] == Segol || NoShevaOrShin[1] == Sere
+                || NoShevaOrShin[1] == Kamas || NoShevaOrShin[1] == Patah && IsThroaty(NoShevaOrShin[2])))
+                && ((NoShevaOrShin[3] == Segol && (NoShevaOrShin[4] != 1492 || WithoutDots(NoShevaOrShin) == "הגה"))
+                || (NoShevaOrShin[3] == Patah && (IsThroaty(NoShevaOrShin[2]) || IsThroaty(NoShevaOrShin[4])))));
         }
 
         public static bool IsOt(char Letter)

@@ -19,73 +19,71 @@ namespace Nikkud
         /// prefix that was stripped off, and the results are then rebuilt with that prefix in
         /// front.
         /// </summary>
-        List<Milla> FindwordsByOrder(string pWord, bool IsEndsWithComma, bool pOnePrefixKind, int pMaxResults, char pFirstLetter)
+        List<Milla> FindwordsByOrder(string pWord, bool IsEndsWithGeresh, bool pOnePrefixKind, int pMaxResults, char pFirstLetter)
         {
-            List<Milla> FoundWordsList = new List<Milla>(), GarsDatabaseList, WordsList, NotIncludePrefix = new List<Milla>();
+            List<Milla> FoundWordsList = new List<Milla>(), ResultsList, WordsList, NotIncludePrefix = new List<Milla>();
             List<MillaWithTehiliyot> WordOptions;
             Zeman MillaZeman;
             bool IsAtid, IsNotAtid;
             int i, j;
             Poal RealPoal;
 
-            FoundWordsList = new List<Milla>();
-            NotIncludePrefix = new List<Milla>();
             // Synonyms come first, so they take the front of the list and use up part of the
             // result budget before any other source is asked.
-            GarsDatabaseList = MyDataBase.FindSynonyms(pWord, pMaxResults);
-            if (GarsDatabaseList.Count > 0 && pMaxResults > 0)
+            ResultsList = MyDataBase.FindSynonyms(pWord, pMaxResults);
+            if (ResultsList.Count > 0 && pMaxResults > 0)
             {
-                FoundWordsList.AddRange(GarsDatabaseList);
-                pMaxResults -= GarsDatabaseList.Count;
-                GarsDatabaseList.Clear();
+                FoundWordsList.AddRange(ResultsList);
+                pMaxResults -= ResultsList.Count;
+                ResultsList.Clear();
             }
 
             // When a prefix letter was stripped, the whole word with the prefix put back is looked
             // up too. Those hits are held apart in NotIncludePrefix and appended unchanged at the
             // end, not rebuilt like the prefixed forms.
-            if (pFirstLetter != '0' && IsEndsWithComma != false && pMaxResults > 0)
+            if (pFirstLetter != '0' && IsEndsWithGeresh != false && pMaxResults > 0)
             {
                 NotIncludePrefix = MyDataBase.SortedFindWordForInitials(pFirstLetter + pWord, pMaxResults);
                 if (NotIncludePrefix.Count > 0)
                     pMaxResults -= NotIncludePrefix.Count; // to give the possibility to add NotIncludePrefix
             }
 
-            // The direct lookup runs only when IsEndsWithComma is set and some case holds where no
+            // The direct lookup runs only when IsEndsWithGeresh is set and some case holds where no
             // prefix is stripped further: the word is short, its first letter is not a prefix
             // letter, the same prefix letter repeats, or the budget is spent.
-            if (IsEndsWithComma && (pWord.Length <= 2 && (! IsEndsWithComma || pWord.Length <= 1) || ! Dot.IsMosheVechalev(pWord[0]) || (pFirstLetter != '0' && pWord[0] == pFirstLetter) || pMaxResults <= 0))
-                GarsDatabaseList = MyDataBase.SortedFindWordForInitials(pWord, pMaxResults);
+            if (IsEndsWithGeresh && (pWord.Length <= 2 && (! IsEndsWithGeresh || pWord.Length <= 1) || ! Dot.IsMosheVechalev(pWord[0]) || (pFirstLetter != '0' && pWord[0] == pFirstLetter) || pMaxResults <= 0))
+                ResultsList = MyDataBase.SortedFindWordForInitials(pWord, pMaxResults);
 
-            // If the lookup above was skipped, GarsDatabaseList is still the list emptied after
+            // If the lookup above was skipped, ResultsList is still the list emptied after
             // the synonyms were added, so nothing is added twice.
-            if (GarsDatabaseList.Count > 0)
+            if (ResultsList.Count > 0)
             {
-                FoundWordsList.AddRange(GarsDatabaseList);
-                pMaxResults -= GarsDatabaseList.Count;
+                FoundWordsList.AddRange(ResultsList);
+                pMaxResults -= ResultsList.Count;
             }
 
             if (pMaxResults > 0)
             {
-                GarsDatabaseList = MyDataBase.FindMishkalim(pWord);
+                ResultsList = MyDataBase.FindMishkalim(pWord);
 
-                if (GarsDatabaseList.Count > 0)
+                if (ResultsList.Count > 0)
                 {
-                    FoundWordsList.AddRange(GarsDatabaseList);
-                    pMaxResults -= GarsDatabaseList.Count;
+                    FoundWordsList.AddRange(ResultsList);
+                    pMaxResults -= ResultsList.Count;
                 }
             }
 
             // This is the same test as the direct lookup, inverted on the length, prefix and
             // budget parts. It strips the first letter and looks up the rest recursively, so a
             // chain of prefixes is peeled one letter per level. Each level needs at least two
-            // letters left, or one when IsEndsWithComma is set.
-            if ((pWord.Length > 2 || (IsEndsWithComma && pWord.Length > 1)) && Dot.IsMosheVechalev(pWord[0]) && (pFirstLetter == '0' || pWord[0] != pFirstLetter) && pMaxResults > 0)
+            // letters left, or one when IsEndsWithGeresh is set.
+            if ((pWord.Length > 2 || (IsEndsWithGeresh && pWord.Length > 1)) && Dot.IsMosheVechalev(pWord[0]) && (pFirstLetter == '0' || pWord[0] != pFirstLetter) && pMaxResults > 0)
             {
-                GarsDatabaseList = FindwordsByOrder(pWord.Substring(1), IsEndsWithComma, pOnePrefixKind, pMaxResults, pWord[0]);
-                if (GarsDatabaseList.Count > 0)
+                ResultsList = FindwordsByOrder(pWord.Substring(1), IsEndsWithGeresh, pOnePrefixKind, pMaxResults, pWord[0]);
+                if (ResultsList.Count > 0)
                 {
-                    FoundWordsList.AddRange(GarsDatabaseList);
-                    pMaxResults -= GarsDatabaseList.Count;
+                    FoundWordsList.AddRange(ResultsList);
+                    pMaxResults -= ResultsList.Count;
                 }
             }
 
@@ -95,7 +93,7 @@ namespace Nikkud
             // letter.
             if (pFirstLetter != '0')
             {
-                GarsDatabaseList.Clear();
+                ResultsList.Clear();
                 WordsList = FoundWordsList.Where(t => !(t.Dotted[0] == 1493 && t.Tehiliyot.Contains('ו')) && !(t.Tehiliyot.Contains(pFirstLetter) && pOnePrefixKind)).ToList();
 
                 for (i = 0; i < WordsList.Count; ++i)
@@ -115,26 +113,26 @@ namespace Nikkud
                         IsAtid = false;
                     }
 
-                    WordOptions = Dot.FixWordWithMoshwVechalev(pFirstLetter, WordsList[i].Dotted, IsAtid, IsNotAtid);
+                    WordOptions = Dot.FixWordWithMosheVechalev(pFirstLetter, WordsList[i].Dotted, IsAtid, IsNotAtid);
                     for (j = 0; j < WordOptions.Count; j++)
                     {
                         // A form that already has prefixes is kept only for prefix spellings that
-                        // FixWordWithMoshwVechalev marks as not Known.
+                        // FixWordWithMosheVechalev marks as not Known.
                         if (WordsList[i].Tehiliyot.Length <= 0 || ! WordOptions[j].Known)
                         {
                             if (WordsList[i].Kind == Sug.Shem)
-                                GarsDatabaseList.Add(new Noun(pFirstLetter.ToString() + pWord, WordOptions[j].Word, WordsList[i].OriginalNotDotted, WordsList[i].OriginalDotted, WordsList[i].LastUpdated, IsEndsWithComma, WordsList[i].Shiyuch, WordsList[i].BgdKftWithoutDagesh, WordsList[i].Known || WordOptions[j].Known));
+                                ResultsList.Add(new Noun(pFirstLetter.ToString() + pWord, WordOptions[j].Word, WordsList[i].OriginalNotDotted, WordsList[i].OriginalDotted, WordsList[i].LastUpdated, IsEndsWithGeresh, WordsList[i].Shiyuch, WordsList[i].BgdKftWithoutDagesh, WordsList[i].Known || WordOptions[j].Known));
                             else if (WordsList[i].Kind == Sug.Poal)
                             {
                                 RealPoal = (Poal)WordsList[i];
-                                GarsDatabaseList.Add(new Poal(RealPoal.Gizra, RealPoal.Shoresh, RealPoal.MishkalNo, pFirstLetter.ToString() + pWord, WordOptions[j].Word, WordsList[i].OriginalNotDotted, WordsList[i].OriginalDotted, RealPoal.Zeman, RealPoal.Binyan, RealPoal.Guf, RealPoal.Mussa, RealPoal.BgdKftWithoutDagesh, RealPoal.Known || WordOptions[j].Known, RealPoal.LastUpdated, RealPoal.LastUpdatedSecond, RealPoal.PreviousMilla));
+                                ResultsList.Add(new Poal(RealPoal.Gizra, RealPoal.Shoresh, RealPoal.MishkalNo, pFirstLetter.ToString() + pWord, WordOptions[j].Word, WordsList[i].OriginalNotDotted, WordsList[i].OriginalDotted, RealPoal.Zeman, RealPoal.Binyan, RealPoal.Guf, RealPoal.Mussa, RealPoal.BgdKftWithoutDagesh, RealPoal.Known || WordOptions[j].Known, RealPoal.LastUpdated, RealPoal.LastUpdatedSecond, RealPoal.PreviousMilla));
                             }
                         }
                     }
                 }
 
-                GarsDatabaseList.AddRange(NotIncludePrefix);
-                return GarsDatabaseList;
+                ResultsList.AddRange(NotIncludePrefix);
+                return ResultsList;
             }
             else return FoundWordsList;
         }
@@ -190,7 +188,7 @@ namespace Nikkud
 
         private List<Milla> מצא_מופעים(string פ_מילה_נוכחית, Boolean pLastWordMa, Boolean pIsLastWordEndsWithOpenHavara, Boolean פ_אם_תחילית, Boolean פ_רק_תחילית_אחת, Int32 פ_מספר_תוצאות_מרבי, Boolean pFullKetivOnly)
         {
-            List<Milla> רשימת_נתונים = new List<Milla>(), AshWordsList;
+            List<Milla> רשימת_נתונים = new List<Milla>(), KetivHaserList;
             Milla NewMilla;
             List<Boolean> AddDageshKalList = new List<Boolean>();
 
@@ -200,17 +198,17 @@ namespace Nikkud
             פ_מספר_תוצאות_מרבי -= רשימת_נתונים.Count;
             if (!pFullKetivOnly)
             {
-                AshWordsList = GetKetivHaserWords(פ_מילה_נוכחית, 'י', פ_אם_תחילית, פ_רק_תחילית_אחת, פ_מספר_תוצאות_מרבי);
-                if (AshWordsList.Count > 0)
+                KetivHaserList = GetKetivHaserWords(פ_מילה_נוכחית, 'י', פ_אם_תחילית, פ_רק_תחילית_אחת, פ_מספר_תוצאות_מרבי);
+                if (KetivHaserList.Count > 0)
                 {
-                    פ_מספר_תוצאות_מרבי -= AshWordsList.Count;
-                    רשימת_נתונים.AddRange(AshWordsList);
+                    פ_מספר_תוצאות_מרבי -= KetivHaserList.Count;
+                    רשימת_נתונים.AddRange(KetivHaserList);
                 }
-                AshWordsList = GetKetivHaserWords(פ_מילה_נוכחית, 'ו', פ_אם_תחילית, פ_רק_תחילית_אחת, פ_מספר_תוצאות_מרבי);
-                if (AshWordsList.Count > 0)
+                KetivHaserList = GetKetivHaserWords(פ_מילה_נוכחית, 'ו', פ_אם_תחילית, פ_רק_תחילית_אחת, פ_מספר_תוצאות_מרבי);
+                if (KetivHaserList.Count > 0)
                 {
-                    פ_מספר_תוצאות_מרבי -= AshWordsList.Count;
-                    רשימת_נתונים.AddRange(AshWordsList);
+                    פ_מספר_תוצאות_מרבי -= KetivHaserList.Count;
+                    רשימת_נתונים.AddRange(KetivHaserList);
                 }
             }
 
@@ -339,7 +337,6 @@ namespace Nikkud
         /// </summary>
         public List<Int32> Delete(Milla pWord)
         {
-            string pFullWord = pWord.OriginalDotted;
             List<Int32> RetList = new List<Int32>();
 
             if (pWord.Kind == Sug.Shem)
