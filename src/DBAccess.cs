@@ -694,7 +694,6 @@ namespace Nikkud
         /// </summary>
         public void SaveOnDisk()
         {
-            string lNewLastUpdated;
             string retString = string.Empty;
             if (ToDoCommands.Count > 0)
             {
@@ -734,9 +733,6 @@ namespace Nikkud
                     retString += ex.Message;
                 }
             }
-
-            // The result is not used.
-            lNewLastUpdated = GetNowDate(mLastUpdated);
 
             if (retString != string.Empty)
             {
@@ -1206,7 +1202,7 @@ namespace Nikkud
             bool found;
             string ModifiedNotDotted;
             string ModifiedDotted;
-            char yodHitpael = '\0';
+            char movedTaw = '\0';
             List<MishkalRecord> mishkels = GetMishkalimByLength(pWord.Length);
 
             for (int k = 0; k < mishkels.Count; k++)
@@ -1216,7 +1212,7 @@ namespace Nikkud
 
                 ModifiedNotDotted = mish.NotDotted;
                 ModifiedDotted = mish.Dotted;
-                yodHitpael = '\0';
+                movedTaw = '\0';
 
                 found = true;
                 bool IsHitpael = false;
@@ -1226,27 +1222,26 @@ namespace Nikkud
                 if (mish.Binyan == Binyan.Hitpael)
                 {
                     char taw = pWord[mish.NotDotted.IndexOf('ת', 1)];
-                    yodHitpael = pWord[mish.NotDotted.IndexOf('ק')];
+                    movedTaw = pWord[mish.NotDotted.IndexOf('ק')];
 
-                    if (((taw == 'ש' && yodHitpael == 'ת') | (taw == 'ס' && yodHitpael == 'ת') | (taw == 'ז' && yodHitpael == 'ד') |
-                        (taw == 'צ' && yodHitpael == 'ט')) == true)
+                    if (((taw == 'ש' && movedTaw == 'ת') | (taw == 'ס' && movedTaw == 'ת') | (taw == 'ז' && movedTaw == 'ד') |
+                        (taw == 'צ' && movedTaw == 'ט')) == true)
                     {
                         IsHitpael = true;
-                        int do_not_use_index = mish.NotDotted.IndexOf('ק') - 2;
                         if (mish.NotDotted[1] == 'ת')
                         {
                             // The ת sits at index 1. The dotted offsets assume one point after
                             // each template letter, so the letters 0..2 map to dotted characters
                             // 0..5.
-                            ModifiedNotDotted = mish.NotDotted[0] + "" + DBAccess.A_ROOT + yodHitpael + mish.NotDotted.Substring(3);
-                            ModifiedDotted = mish.Dotted.Substring(0, 2) + DBAccess.A_ROOT + 'ְ' + yodHitpael + mish.Dotted.Substring(5);
+                            ModifiedNotDotted = mish.NotDotted[0] + "" + DBAccess.A_ROOT + movedTaw + mish.NotDotted.Substring(3);
+                            ModifiedDotted = mish.Dotted.Substring(0, 2) + DBAccess.A_ROOT + 'ְ' + movedTaw + mish.Dotted.Substring(5);
                         }
                         else if (mish.NotDotted[2] == 'ת')
                         {
                             // The same rewrite when the ת sits at index 2, one letter and point
                             // further on.
-                            ModifiedNotDotted = mish.NotDotted.Substring(0, 2) + DBAccess.A_ROOT + yodHitpael + mish.NotDotted.Substring(4);
-                            ModifiedDotted = mish.Dotted.Substring(0, 4) + DBAccess.A_ROOT + 'ְ' + yodHitpael + mish.Dotted.Substring(7);
+                            ModifiedNotDotted = mish.NotDotted.Substring(0, 2) + DBAccess.A_ROOT + movedTaw + mish.NotDotted.Substring(4);
+                            ModifiedDotted = mish.Dotted.Substring(0, 4) + DBAccess.A_ROOT + 'ְ' + movedTaw + mish.Dotted.Substring(7);
                         }
                     }
                 }
@@ -1256,12 +1251,12 @@ namespace Nikkud
                     // A mismatch is allowed only at placeholder positions, or at the moved hitpael
                     // letter when it is neither first nor last.
                     if (j >= mish.NotDotted.Length || (ModifiedNotDotted[j] != pWord[j] && !IsShoreshChar(ModifiedNotDotted[j]) &&
-                        !(mish.Binyan == Binyan.Hitpael && IsHitpael && ModifiedNotDotted[j] == yodHitpael && j != 0 && j != pWord.Length - 1)))
+                        !(mish.Binyan == Binyan.Hitpael && IsHitpael && ModifiedNotDotted[j] == movedTaw && j != 0 && j != pWord.Length - 1)))
                     {
                         found = false;
                         break;
                     }
-                    else if (IsShoreshChar(ModifiedNotDotted[j]) && !(yodHitpael == DBAccess.B_ROOT && j == ModifiedNotDotted.IndexOf('ט')))
+                    else if (IsShoreshChar(ModifiedNotDotted[j]) && !(movedTaw == DBAccess.B_ROOT && j == ModifiedNotDotted.IndexOf('ט')))
                         shoreshToFind += pWord[j];
                 }
                 if (found)
@@ -1511,22 +1506,19 @@ namespace Nikkud
         /// </summary>
         private bool FindMishkalWithSikulIssurim(string pNotDotted, string pDotted, string pWordToCheck, out string pShoresh)
         {
-            char yodHitpael = pWordToCheck[pNotDotted.IndexOf('ק')];
-            string ModifiedDotted = pDotted.Substring(0, 2) + DBAccess.A_ROOT + 'ְ' + yodHitpael + pDotted.Substring(5); ;
-            string ModifiedNotDotted = pNotDotted[0] + "" + DBAccess.A_ROOT + yodHitpael + pNotDotted.Substring(3);
-            int indDummy = pNotDotted.IndexOf(DBAccess.A_ROOT) - 2;
-            char taw = pWordToCheck[pNotDotted.IndexOf('ת', 1)];
+            char movedTaw = pWordToCheck[pNotDotted.IndexOf('ק')];
+            string ModifiedNotDotted = pNotDotted[0] + "" + DBAccess.A_ROOT + movedTaw + pNotDotted.Substring(3);
             pShoresh = "";
             bool found = true;
             for (int j = 0; j < pWordToCheck.Length; j++)
             {
                 if (j >= pNotDotted.Length || (ModifiedNotDotted[j] != pWordToCheck[j] && !IsShoreshChar(ModifiedNotDotted[j]) &&
-                    (ModifiedNotDotted[j] != yodHitpael || j == 0 || j == pWordToCheck.Length - 1)))
+                    (ModifiedNotDotted[j] != movedTaw || j == 0 || j == pWordToCheck.Length - 1)))
                 {
                     found = false;
                     break;
                 }
-                else if (IsShoreshChar(ModifiedNotDotted[j]) && !(yodHitpael == DBAccess.B_ROOT && j == 2))
+                else if (IsShoreshChar(ModifiedNotDotted[j]) && !(movedTaw == DBAccess.B_ROOT && j == 2))
                     pShoresh += pWordToCheck[j];
             }
             return found;
