@@ -14,7 +14,7 @@ namespace Nikkud
     {
         #region private fields
         private ApplicationClass WordApp;
-        private Document docs;
+        private Document document;
         private string fullName;
         private string name;
         #endregion
@@ -25,7 +25,7 @@ namespace Nikkud
         /// </summary>
         private int mTextLength
         {
-            get { return docs.ActiveWindow.Selection.StoryLength - 1; }
+            get { return document.ActiveWindow.Selection.StoryLength - 1; }
         }
 
         public int TextLength
@@ -34,7 +34,7 @@ namespace Nikkud
         }
         public int SelectionStart
         {
-            get { return docs.ActiveWindow.Selection.Start; }
+            get { return document.ActiveWindow.Selection.Start; }
         }
         public string FullName
         {
@@ -69,33 +69,30 @@ namespace Nikkud
             WordApp = new ApplicationClass();
 
             // Set by Documents.Open below; if the open throws, it stays null for the catch block.
-            docs = null;
+            document = null;
             Object fileNameObj = FullName;
-            Object nullobject = System.Reflection.Missing.Value;
+            Object missing = System.Reflection.Missing.Value;
             Object falseobj = false;
-            Object readonlyobj = System.Reflection.Missing.Value;
             Object trueobj = true;
             try
             {
                 // Positional arguments follow Word's Documents.Open order; the third is ReadOnly
                 // false and the twelfth is Visible true, the rest are left missing.
-                this.docs = this.WordApp.Documents.Open(ref fileNameObj, ref nullobject, ref falseobj, ref nullobject,
-                    ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject,
-                    ref readonlyobj, ref trueobj, ref nullobject, ref nullobject, ref nullobject, ref nullobject);
+                this.document = this.WordApp.Documents.Open(ref fileNameObj, ref missing, ref falseobj, ref missing,
+                    ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
+                    ref missing, ref trueobj, ref missing, ref missing, ref missing, ref missing);
                 WordApp.Visible = true;
                 WordApp.ActiveWindow.WindowState = WdWindowState.wdWindowStateMaximize;
-                int wtaw = WordApp.ActiveWindow.Width;
-                int wtah = WordApp.ActiveWindow.Height;
-                int wtal = WordApp.ActiveWindow.Left;
+                int width = WordApp.ActiveWindow.Width;
+                int height = WordApp.ActiveWindow.Height;
                 WordApp.ActiveWindow.WindowState = WdWindowState.wdWindowStateNormal;
-                WordApp.ActiveWindow.Width = wtaw - 80;
-                WordApp.ActiveWindow.Height = wtah;
+                WordApp.ActiveWindow.Width = width - 80;
+                WordApp.ActiveWindow.Height = height;
                 WordApp.ActiveWindow.Left = 80;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string message = e.Message;
-                if (docs != null && docs.ActiveWindow.Active)
+                if (document != null && document.ActiveWindow.Active)
                     Close();
                 // The exception is rethrown unchanged, so callers still see a failed open.
                 throw;
@@ -109,7 +106,7 @@ namespace Nikkud
 
             try
             {
-                docs.Save();
+                document.Save();
             }
             catch (COMException e)
             {
@@ -124,7 +121,7 @@ namespace Nikkud
         {
             FullName = pFullName;
             Object fileNameObj = pFullName;
-            docs.SaveAs(ref fileNameObj);
+            document.SaveAs(ref fileNameObj);
         }
         /// <summary>
         /// Closes the active window without saving and quits the Word started for it; COM errors
@@ -145,7 +142,7 @@ namespace Nikkud
         }
         public void SetSelectionStart(int Position)
         {
-            docs.ActiveWindow.Selection.Start = Position;
+            document.ActiveWindow.Selection.Start = Position;
         }
         /// <summary>
         /// Replaces the current selection with the vowelled word, then collapses the selection to
@@ -153,14 +150,14 @@ namespace Nikkud
         /// </summary>
         public void DotCurrentWord(string pDottedWord)
         {
-            docs.ActiveWindow.Selection.Text = pDottedWord;
-            docs.ActiveWindow.Selection.Start = docs.ActiveWindow.Selection.End;
+            document.ActiveWindow.Selection.Text = pDottedWord;
+            document.ActiveWindow.Selection.Start = document.ActiveWindow.Selection.End;
         }
         public void Focus()
         {
             try
             {
-                docs.ActiveWindow.SetFocus();
+                document.ActiveWindow.SetFocus();
             }
             catch (COMException)
             {
@@ -168,7 +165,7 @@ namespace Nikkud
         }
         public void DeselectAll()
         {
-            docs.ActiveWindow.Selection.End = docs.ActiveWindow.Selection.Start;
+            document.ActiveWindow.Selection.End = document.ActiveWindow.Selection.Start;
         }
         /// <summary>
         /// The order matters: highlight the word, copy it, step past the selection, type "/" and
@@ -179,36 +176,35 @@ namespace Nikkud
         {
             Object wdChar = WdUnits.wdCharacter;
             Object wdWord = WdUnits.wdWord;
-            Object wdChars1 = 1;
-            Object wdChars2 = 2;
-            Object wdChars3 = 3;
+            Object one = 1;
+            Object two = 2;
             Object missing = System.Reflection.Missing.Value;
             Highlight();
-            docs.ActiveWindow.Selection.Copy();
-            docs.ActiveWindow.Selection.MoveRight(ref wdChar, ref wdChars1, ref missing);
-            docs.ActiveWindow.Selection.TypeText("/");
-            docs.ActiveWindow.Selection.PasteAndFormat(WdRecoveryType.wdFormatOriginalFormatting);
-            docs.ActiveWindow.Selection.MoveLeft(ref wdWord, ref wdChars1, ref missing);
-            docs.ActiveWindow.Selection.TypeBackspace();
-            docs.ActiveWindow.Selection.MoveLeft(ref wdWord, ref wdChars2, ref missing);
+            document.ActiveWindow.Selection.Copy();
+            document.ActiveWindow.Selection.MoveRight(ref wdChar, ref one, ref missing);
+            document.ActiveWindow.Selection.TypeText("/");
+            document.ActiveWindow.Selection.PasteAndFormat(WdRecoveryType.wdFormatOriginalFormatting);
+            document.ActiveWindow.Selection.MoveLeft(ref wdWord, ref one, ref missing);
+            document.ActiveWindow.Selection.TypeBackspace();
+            document.ActiveWindow.Selection.MoveLeft(ref wdWord, ref two, ref missing);
         }
         public void Highlight()
         {
-            docs.ActiveWindow.Selection.Range.HighlightColorIndex = WdColorIndex.wdYellow;
+            document.ActiveWindow.Selection.Range.HighlightColorIndex = WdColorIndex.wdYellow;
         }
         /// <summary>
         /// Word character collections are one-based, so position 0 maps to Characters[1].
         /// </summary>
         public char CharInPos(int pPos)
         {
-            return docs.ActiveWindow.Document.Characters[1 + pPos].Text[0];
+            return document.ActiveWindow.Document.Characters[1 + pPos].Text[0];
         }
         public void Select(int pStart, int pEnd)
         {
 
-            Object wd = true;
-            docs.ActiveWindow.Selection.SetRange(pStart, pEnd);
-            docs.ActiveWindow.ScrollIntoView(docs.ActiveWindow.Selection.Range, ref wd);
+            Object start = true;
+            document.ActiveWindow.Selection.SetRange(pStart, pEnd);
+            document.ActiveWindow.ScrollIntoView(document.ActiveWindow.Selection.Range, ref start);
         }
         /// <summary>
         /// Undoes exactly one Word action; a vowelled word inserted by DotCurrentWord counts as a
@@ -216,8 +212,8 @@ namespace Nikkud
         /// </summary>
         public void Cancel()
         {
-            Object ac = 1;
-            docs.ActiveWindow.Document.Undo(ref ac);
+            Object times = 1;
+            document.ActiveWindow.Document.Undo(ref times);
         }
         /// <summary>
         /// All footnotes in the selection are joined into one string, each with a "☺ " prefix and a
@@ -229,7 +225,7 @@ namespace Nikkud
         private string NextCharsFootnote(int pLength)
         {
             string toRet = string.Empty;
-            foreach (Footnote f in docs.ActiveWindow.Selection.Footnotes)
+            foreach (Footnote f in document.ActiveWindow.Selection.Footnotes)
             {
                 toRet += "☺ " + f.Range.Text + '\r';
                 if (toRet.Length - pLength >= SelectionStart) break;
@@ -245,11 +241,11 @@ namespace Nikkud
         internal string NextChars(int pLength)
         {
             string toRet = null;
-            int len = mTextLength, Start = docs.ActiveWindow.Selection.Start;
+            int len = mTextLength, Start = document.ActiveWindow.Selection.Start;
             Range r;
             Range rem = null;
 
-            if (docs.ActiveWindow.Panes.Count > 1 && docs.ActiveWindow.Panes[2].Selection.Active) 
+            if (document.ActiveWindow.Panes.Count > 1 && document.ActiveWindow.Panes[2].Selection.Active) 
             {
                 toRet = NextCharsFootnote(pLength);
             }
@@ -258,32 +254,32 @@ namespace Nikkud
             if (len - Start > pLength)
             {
                 int n = pLength;
-                r = docs.Range(Start, Start + n);
+                r = document.Range(Start, Start + n);
                 // Range.Text can come back null, so the range keeps widening by pLength until it
                 // gives text.
                 while (r.Text==null)
                 {
                     n += pLength;
-                    r = docs.Range(Start, Start + n);
+                    r = document.Range(Start, Start + n);
                 }
                 // Field code text is skipped by searching forward in pLength steps, up to the end
                 // of the text, for the closing !" and restarting the read just after it.
                 if (r.Text.Contains("HYPERLINK"))
                 {
                     int i = 11 + r.Text.IndexOf("HYPERLINK");
-                    rem = docs.Range(r.Start + i, r.Start + i - 1 + pLength);
+                    rem = document.Range(r.Start + i, r.Start + i - 1 + pLength);
                     while (!rem.Text.Contains("!\"") && rem.End < len)
-                        rem = docs.Range(rem.End - 1, rem.End + pLength);
+                        rem = document.Range(rem.End - 1, rem.End + pLength);
                     if (rem.Text.Contains("!\""))
                     {
                         i = rem.Text.IndexOf("!\"") + "!\"".Length;
-                        r = docs.Range(rem.Start + i, rem.Start + i + pLength);
+                        r = document.Range(rem.Start + i, rem.Start + i + pLength);
                         rem = null;
                     }
                 }
             }
             else
-                r = docs.Range(Start, len);
+                r = document.Range(Start, len);
             toRet = r.Text;
             if (rem!=null) toRet += rem.Text;
             // A null result is turned into an empty string, so callers never get null from the
