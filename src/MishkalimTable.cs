@@ -128,8 +128,8 @@ namespace Nikkud
                 table.Rows[i]["Guf_Ivrit"] = currentGuf.ToString();
 
                 // same with Zeman
-                זמן currentTenz = (זמן)(Convert.ToInt32(table.Rows[i]["Zeman"]));
-                table.Rows[i]["Zeman_Ivrit"] = currentTenz.ToString();
+                זמן currentZeman = (זמן)(Convert.ToInt32(table.Rows[i]["Zeman"]));
+                table.Rows[i]["Zeman_Ivrit"] = currentZeman.ToString();
 
                 // same with Binyan
                 בנין currentBinyan = (בנין)(Convert.ToInt32(table.Rows[i]["Binyan"]));

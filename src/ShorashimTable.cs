@@ -51,8 +51,6 @@ namespace Nikkud
             string s;
             // values of the SQL command parameters
             object[] parameters;
-            // to update SQL
-            string shoresh; int gizra; int f3; string lastUpdate; int id;
             // iterate through the table ROWS
             foreach (DataRow d in table.Rows)
             {
@@ -76,9 +74,8 @@ namespace Nikkud
                         parameters = new object[] { (int)d["Id", DataRowVersion.Original] };
                         break;
                     case DataRowState.Modified:
-                        shoresh = (string)d["Shoresh"]; gizra = (int)d["Gizra"]; f3 = (int)d["F3"]; lastUpdate = (string)d["Last_Updated"]; id = (int)d["Id"];
                         s = "update Shorashim set shoresh = ?, gizra = ?, f3 = ?, last_updated = ? where Id = ?";
-                        parameters = new object[] { shoresh, gizra, f3, lastUpdate, id };
+                        parameters = new object[] { (string)d["Shoresh"], (int)d["Gizra"], (int)d["F3"], (string)d["Last_Updated"], (int)d["Id"] };
                         break;
                 }
 
