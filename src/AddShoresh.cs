@@ -77,7 +77,7 @@ namespace Nikkud
                     // shin and sin dots.
                     for (int i = 0; i < ShoreshTxt.TextLength - 1; ++i)
                         if (ShoreshTxt.Text[i] == 'ש' &&
-                            ShoreshTxt.Text[i + 1] != '\u05C1' && ShoreshTxt.Text[i + 1] != '\u05C2')
+                            ShoreshTxt.Text[i + 1] != Dot.RightShin && ShoreshTxt.Text[i + 1] != Dot.LeftShin)
                         {
                             ValidShoresh = false;
                             break;
@@ -97,8 +97,8 @@ namespace Nikkud
                         // The sin form becomes '^' and the shin form a plain 'ש', so each stored
                         // letter is one character. Both pairs must be replaced, or a dot would
                         // stay behind.
-                        EditedShoresh = EditedShoresh.Replace("ש" + '\u05C2', "^");
-                        EditedShoresh = EditedShoresh.Replace("ש" + '\u05C1', "ש");
+                        EditedShoresh = EditedShoresh.Replace("ש" + Dot.LeftShin, "^");
+                        EditedShoresh = EditedShoresh.Replace("ש" + Dot.RightShin, "ש");
                         ShoreshTxt.Text = EditedShoresh;
                     }
                     else
@@ -112,7 +112,7 @@ namespace Nikkud
                     {
                         // A dagesh at index 1, or at index 2 when the second character is not 'ו',
                         // is dropped; only the first dagesh found is checked.
-                        int i = DottedTxt.Text.IndexOf('\u05BC');
+                        int i = DottedTxt.Text.IndexOf(Dot.Dagesh);
                         if (i == 1 || (i == 2 && DottedTxt.Text[1] != 'ו'))
                             DottedTxt.Text = DottedTxt.Text.Remove(i, 1);
                         ValidShoresh = true;
